@@ -1,0 +1,14 @@
+using System.Security.Cryptography.X509Certificates;
+using LibTLS.OutilsDebug;
+using LibCPS;
+using LibTLS.Tools;
+using LibTLS.ServicesTechnique;
+using LibTLS.Trace_Exception;
+using System.Security.Cryptography.Xml;
+
+namespace LibTLS.AATService
+{
+    partial class AAT
+    {
+    }
+}
