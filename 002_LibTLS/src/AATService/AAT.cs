@@ -1,8 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
-using LibTLS.OutilsDebug;
 using LibCPS;
 using LibTLS.Tools;
-using LibTLS.ServicesTechnique;
 using LibTLS.Trace_Exception;
 using System.Security.Cryptography.Xml;
 

@@ -1,4 +1,3 @@
-using LibTLS.CpsCards;
 using LibTLS.DLL;
 using LibTLS.DMTService;
 using LibTLS.Trace_Exception;
@@ -79,6 +78,32 @@ namespace LibTLS.Filtres
         }
     }
 
+
+    /// <summary>
+    /// Assertion créant le filtre de signature de l'assertion PS sur le flux sortant du client.
+    /// </summary>
+    public class AssertionSignerAssertion : PolicyAssertion
+    {
+        public override SoapFilter CreateClientOutputFilter(FilterCreationContext context)
+        {
+            return new FiltreSignerAssertion();
+        }
+
+        public override SoapFilter CreateClientInputFilter(FilterCreationContext context)
+        {
+            return null;
+        }
+
+        public override SoapFilter CreateServiceInputFilter(FilterCreationContext context)
+        {
+            return null;
+        }
+
+        public override SoapFilter CreateServiceOutputFilter(FilterCreationContext context)
+        {
+            return null;
+        }
+    }
 
     /// <summary>
     /// Tracer au format XML tous les flux d'entrée ou sortie du web service.

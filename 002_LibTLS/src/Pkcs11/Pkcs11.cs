@@ -75,9 +75,8 @@ namespace LibTLS.Pkcs11 {
 						X509ExtensionEnumerator infoX509Extension = current.Extensions.GetEnumerator();
 						while (infoX509Extension.MoveNext()) {
 							X509Extension extension = infoX509Extension.Current;
-							// The extension is found by its localized French friendly name, so it
-							// is only recognised on a system using that label.
-							if (extension.Oid.FriendlyName == "Utilisation de la clé") {
+							// The key-usage extension is found by its OID, whatever the system's language.
+							if (extension.Oid.Value == "2.5.29.15") {
 								X509KeyUsageExtension authinfoX509Extension = (X509KeyUsageExtension)extension;
 								string ss = authinfoX509Extension.KeyUsages.ToString();
 

@@ -97,7 +97,7 @@ namespace LibTLS.Tools
                         PdfDictionary dic = fld.GetMerged(j);
                         // normal state names
                         PdfDictionary apDic
-                            = dic.GetAsDict(PdfName.AP);
+                            = dic.GetAsDict(PdfName.Ap);
                         PdfDictionary asDic
                             = apDic.GetAsDict(PdfName.N);
                         ICollection<PdfName> asDicKeys = asDic.Keys;

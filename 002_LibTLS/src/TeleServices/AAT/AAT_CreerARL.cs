@@ -5,7 +5,6 @@ using LibTLS.AATService;    // Nom de la classe C# generee par ServiceReference
 using System.Web.Services.Protocols;
 using LibTLS.Tools;
 using System.Security.Cryptography.X509Certificates;
-using LibTLS.Resources.AATTool;  // Resources pour pouvoir recuperer la pdf dans le DLL
 using DLL = LibTLS.DLL; // Pour eviter les conflits avec la classe AAT
 
 namespace LibTLS.TeleServices.AAT

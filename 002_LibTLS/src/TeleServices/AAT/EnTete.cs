@@ -124,7 +124,7 @@ namespace LibTLS.TeleServices.AAT
             string strIdEl = infosLPS.GetProp<string>("lps/idam", null);
             string strNom = infosLPS.GetProp<string>("lps/nom", null);
             string strV = infosLPS.GetProp<string>("lps/version", null);
-            string strI = infosLPS.GetProp<string>("lps_instance", null);
+            string strI = infosLPS.GetProp<string>("lps/instance", null);
 
             IdentiteStringRef idem = new IdentiteStringRef();
             idem.Value = strIdEl;

@@ -1,7 +1,7 @@
 using System;
 using LibTLS.Trace_Exception;
 using LibTLS.DMTService;
-using LibTLS.CpsCards;
+using LibTLS.HRService;
 using LibTLS.Tools;
 
 namespace LibTLS.TeleServices.DMT

@@ -4,6 +4,8 @@ using System.Security.Cryptography.X509Certificates;
 
 using LibTLS.Tools;
 using LibTLS.DMTService;
+using LibTLS.AATService;
+using Assure = LibTLS.AATService.Assure1;
 using LibTLS.Filtres;
 using LibTLS.Trace_Exception;
 

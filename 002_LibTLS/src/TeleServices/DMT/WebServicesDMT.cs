@@ -1,4 +1,5 @@
 using LibTLS.DMTService;
+using LibTLS.AATService;
 using LibTLS.Trace_Exception;
 using LibTLS.Tools;
 using LibTLS.Filtres;

@@ -29,9 +29,9 @@ namespace LibTLS.TeleServices.HR
             TraceTLS.TraceCom(new object[] { "Creation Corps" });
             type_consulterHR corpsMT = new type_consulterHR();
             corpsMT.RequetePersonne = CreerDonneesRequete(infosRequete, infosVitale);
-            // The practitioner data comes from the shared Constante.AS.Infos entity, not from the
+            // The practitioner data comes from the shared AS.Infos entity, not from the
             // arguments, so each request carries whatever card is loaded there at the time.
-            corpsMT.donneesCPS = CreerDonneesCPS(LibTLS.TeleServices.Constante.AS.Infos);
+            corpsMT.donneesCPS = CreerDonneesCPS(LibTLS.AS.Infos);
             corpsMT.donneesVitale = CreerDonneesVitale(infosVitale);
 
             // appel du service
@@ -255,7 +255,7 @@ namespace LibTLS.TeleServices.HR
         /// while the insured NIR and fund codes, the birth date, the rank and the quality are
         /// required.
         /// </summary>
-        private static type_donnees_vitale CreerDonneesVitale(Entite infosVitale)
+        internal static type_donnees_vitale CreerDonneesVitale(Entite infosVitale)
         {
             TraceTLS.TraceCom(new object[] { "Creation Donnees Vitales" });
 

@@ -60,7 +60,7 @@ namespace LibTLS.TeleServices.HR
             TraceTLS.TraceCom("Creation En-tete");
             //Entete
             WebServices.donneesClient = EnTete.CreerDonneesClient(Lib.Infos);
-            WebServices.donneesVitale = EnTete.CreerDonneesVitale(infosVitale);
+            WebServices.donneesVitale = HR_Consulter.CreerDonneesVitale(infosVitale);
 
             TraceTLS.TraceCom("Transmission de la requete 'ConsulterHistorique'");
 

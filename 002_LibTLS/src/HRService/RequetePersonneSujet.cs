@@ -1,0 +1,31 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Web.Services;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace LibTLS.HRService;
+
+[Serializable]
+[GeneratedCode("System.Xml", "4.8.3761.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://www.InterRegimes.fr/namespace/EXP/0/0")]
+public class RequetePersonneSujet
+{
+	private RequetePersonneSujetCertificat certificatField;
+
+	public RequetePersonneSujetCertificat Certificat
+	{
+		get
+		{
+			return certificatField;
+		}
+		set
+		{
+			certificatField = value;
+		}
+	}
+}

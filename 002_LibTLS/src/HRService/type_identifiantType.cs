@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Web.Services;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace LibTLS.HRService;
+
+[Serializable]
+[GeneratedCode("System.Xml", "4.8.3761.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(Namespace = "http://www.sesam-vitale.fr/XMLschemas/CPS")]
+public class type_identifiantType : type_identifiant
+{
+}

@@ -1,0 +1,47 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Web.Services;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace LibTLS.HRService;
+
+[Serializable]
+[GeneratedCode("System.Xml", "4.8.3761.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(Namespace = "http://www.sesam-vitale.fr/XMLschemas/Vitale")]
+public class type_naissance
+{
+	private string rangField;
+
+	private string valueField;
+
+	[XmlAttribute]
+	public string rang
+	{
+		get
+		{
+			return rangField;
+		}
+		set
+		{
+			rangField = value;
+		}
+	}
+
+	[XmlText]
+	public string Value
+	{
+		get
+		{
+			return valueField;
+		}
+		set
+		{
+			valueField = value;
+		}
+	}
+}
