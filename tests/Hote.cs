@@ -1,0 +1,95 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using LibTLS.DLL;
+using LibTLS.Tools;
+using LibTLS.Trace_Exception;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LibTLS.Tests
+{
+    /// <summary>
+    /// Fait la part de l'application hôte comme l'exemple : entités lues dans les fichiers de
+    /// exemple/, carte et certificats du praticien installés une fois.
+    /// </summary>
+    static class Hote
+    {
+        public static readonly string Racine = TrouverRacine();
+        public static readonly string Carte = Path.Combine(Path.GetTempPath(), "carte_cps_tests.txt");
+
+        static Hote()
+        {
+            Process p = Process.Start(new ProcessStartInfo("bash", Path.Combine(Racine, "stubs", "certificats.sh")) { UseShellExecute = false });
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+            Environment.SetEnvironmentVariable("LIBCPS_CARTE", Carte);
+        }
+
+        static string TrouverRacine()
+        {
+            string dossier = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dossier, "BackEnd.sln")))
+                dossier = Path.GetDirectoryName(dossier);
+            return dossier;
+        }
+
+        /// <summary>
+        /// TLS_InitLIB sur une copie neuve des ressources, puis la carte de l'exemple dans le lecteur.
+        /// </summary>
+        public static string Initialiser()
+        {
+            string dossier = Path.Combine(Path.GetTempPath(), "ressources_tests");
+            if (Directory.Exists(dossier))
+                Directory.Delete(dossier, true);
+            Directory.CreateDirectory(dossier);
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ressources")))
+                File.Copy(f, Path.Combine(dossier, Path.GetFileName(f)));
+            File.Copy(Exemple("carte_cps.txt"), Carte, true);
+
+            Entite lib = Lire("lib.txt");
+            FctExportees.TLS_SetProp(lib, "dossier_ressources", dossier);
+            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_InitLIB(lib));
+            return dossier;
+        }
+
+        public static void OuvrirSession()
+        {
+            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_OuvrirSessionAS(Lire("as.txt")));
+        }
+
+        public static string Exemple(string fichier)
+        {
+            return Path.Combine(Racine, "exemple", fichier);
+        }
+
+        public static Entite Lire(string fichier)
+        {
+            Entite entite;
+            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_AllouerEntite(out entite));
+            foreach (string ligne in File.ReadAllLines(Exemple(fichier)))
+            {
+                int i = ligne.IndexOf('=');
+                if (i > 0 && !ligne.StartsWith("#"))
+                    FctExportees.TLS_SetProp(entite, ligne.Substring(0, i).Trim(), ligne.Substring(i + 1).Trim());
+            }
+            return entite;
+        }
+
+        public static string Libelle(CodeErreurTLS code)
+        {
+            IntPtr buf = Marshal.AllocHGlobal(512);
+            try
+            {
+                Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_GetLibelleErreur((Int16)code, buf, 512));
+                return Marshal.PtrToStringAnsi(buf);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(buf);
+            }
+        }
+    }
+}
