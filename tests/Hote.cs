@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
 using System.Runtime.InteropServices;
+using System.Threading;
 using LibTLS.DLL;
 using LibTLS.Tools;
 using LibTLS.Trace_Exception;
@@ -53,6 +55,37 @@ namespace LibTLS.Tests
             FctExportees.TLS_SetProp(lib, "dossier_ressources", dossier);
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_InitLIB(lib));
             return dossier;
+        }
+
+        public const int Port = 8731;
+        private static Process s_serveur;
+
+        /// <summary>
+        /// Démarre le serveur de remplacement (stubs/Serveur) sur le port des fichiers .config,
+        /// s'il ne tourne pas déjà ; il est arrêté à la fin des tests.
+        /// </summary>
+        public static void DemarrerServeur()
+        {
+            if (s_serveur != null && !s_serveur.HasExited)
+                return;
+            string exe = Path.Combine(Racine, "stubs", "Serveur", "bin", "Debug", "net48", "Serveur.exe");
+            s_serveur = Process.Start(new ProcessStartInfo("mono", exe + " " + Port) { UseShellExecute = false });
+            AppDomain.CurrentDomain.DomainUnload += (o, e) => ArreterServeur();
+            AppDomain.CurrentDomain.ProcessExit += (o, e) => ArreterServeur();
+            for (int i = 0; i < 100; i++)
+            {
+                try { new TcpClient("127.0.0.1", Port).Close(); return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+        }
+
+        public static void ArreterServeur()
+        {
+            if (s_serveur != null && !s_serveur.HasExited)
+            {
+                s_serveur.Kill();
+                s_serveur.WaitForExit();
+            }
         }
 
         public static void OuvrirSession()
