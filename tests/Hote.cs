@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
@@ -28,6 +29,15 @@ namespace LibTLS.Tests
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
             Environment.SetEnvironmentVariable("LIBCPS_CARTE", Carte);
+
+            // Dans le domaine des tests, Assembly.GetEntryAssembly() est nul : Mono lit alors les
+            // réglages de la librairie (adresses des services) dans System.dll.config. On les
+            // reprend du .config des tests avant la création des proxies.
+            ClientSettingsSection section = (ClientSettingsSection)ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None)
+                .GetSection("applicationSettings/LibTLS.Properties.Settings");
+            ApplicationSettingsBase reglages = (ApplicationSettingsBase)typeof(Lib).Assembly.GetType("LibTLS.Properties.Settings").GetProperty("Default").GetValue(null);
+            foreach (SettingElement reglage in section.Settings)
+                reglages[reglage.Name] = reglage.Value.ValueXml.InnerText;
         }
 
         static string TrouverRacine()

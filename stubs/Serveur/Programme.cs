@@ -16,6 +16,11 @@ namespace Serveur
     {
         static readonly Dictionary<string, Func<XmlDocument, string>> s_services = new Dictionary<string, Func<XmlDocument, string>>
         {
+            { "/dmt", Dmt.Repondre },
+            { "/hr", Hr.Repondre },
+            { "/adr", Adr.Repondre },
+            { "/sync", Sync.Repondre },
+            { "/aat", Aat.Repondre },
         };
 
         static void Main(string[] args)

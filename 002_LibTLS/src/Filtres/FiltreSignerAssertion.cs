@@ -60,6 +60,11 @@ namespace LibTLS.Filtres
 
             OutputDebugString("LibTLS - Début Appel à ProcessMessage() ");
 
+            // A message without an assertion to sign (HR) is left as it is: the saved assertion
+            // would have no Security header to go into.
+            if (envelope.GetElementsByTagName("Signature").Count == 0)
+                return SoapFilterResult.Continue;
+
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(XmlElement));
 
             XmlNodeList nodeAttributeStatement = envelope.GetElementsByTagName("AttributeStatement");

@@ -88,7 +88,7 @@ namespace LibTLS.Trace_Exception {
 						// there.
 						string[] tabArgs = sLigne.Split(' ');
 						if (tabArgs.Length == 2) {
-							Niveau niveau = (Niveau)Enum.Parse(typeof(Niveau), tabArgs[1]);
+							Niveau niveau = (Niveau)Enum.Parse(typeof(Niveau), tabArgs[1], true);
 							s_MTraceLevel.Add(tabArgs[0], niveau);
 						}
 					}
