@@ -48,9 +48,7 @@ namespace LibTLS.Tests
         private static void Executer()
         {
             AppDomain domaine = AppDomain.CurrentDomain;
-            Entite lib = Hote.Lire("lib.txt");
-            FctExportees.TLS_SetProp(lib, "dossier_ressources", (string)domaine.GetData("dossier"));
-            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_InitLIB(lib));
+            Hote.Charger((string)domaine.GetData("dossier"));
             Hote.OuvrirSession();
             domaine.SetData("resultat", ((Func<string>)domaine.GetData("fonction"))());
         }

@@ -34,8 +34,7 @@ namespace LibTLS.Tests
         [Fact]
         public void InitLIBAvecUnDossierInexistant()
         {
-            Entite lib = Hote.Lire("lib.txt");
-            FctExportees.TLS_SetProp(lib, "dossier_ressources", "/nulle/part");
+            Entite lib = Hote.Lire("lib.txt", "dossier_ressources", "/nulle/part");
             Assert.Equal(CodeErreurTLS.ERR_DOSSIER_INTROUVABLE, FctExportees.TLS_InitLIB(lib));
         }
 
@@ -100,18 +99,15 @@ namespace LibTLS.Tests
         {
             Hote.Initialiser();
 
-            Entite autre = Hote.Lire("as.txt");
-            FctExportees.TLS_SetProp(autre, "prenom_usuel", "Pierre");
+            Entite autre = Hote.Lire("as.txt", "prenom_usuel", "Pierre");
             CodeErreurTLS code = FctExportees.TLS_OuvrirSessionAS(autre);
             Assert.Equal((CodeErreurTLS)(Int16)LibCPS.CodeErreurCPS.ERR_PS_INCONNU, code);
             Assert.Equal(LibCPS.ExceptionCPS.GetLibelle(LibCPS.CodeErreurCPS.ERR_PS_INCONNU), Hote.Libelle(code));
 
-            Entite facturation = Hote.Lire("as.txt");
-            FctExportees.TLS_SetProp(facturation, "id_facturation", "12345");
+            Entite facturation = Hote.Lire("as.txt", "id_facturation", "12345");
             Assert.Equal(CodeErreurTLS.ERR_ID_FACTURATION, FctExportees.TLS_OuvrirSessionAS(facturation));
 
-            Entite sansCertificat = Hote.Lire("as.txt");
-            FctExportees.TLS_SetProp(sansCertificat, "nir", "99999999999");
+            Entite sansCertificat = Hote.Lire("as.txt", "nir", "99999999999");
             Assert.Equal(CodeErreurTLS.ERR_CONTEXTE_CERT, FctExportees.TLS_OuvrirSessionAS(sansCertificat));
         }
 

@@ -60,11 +60,16 @@ namespace LibTLS.Tests
             foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ressources")))
                 File.Copy(f, Path.Combine(dossier, Path.GetFileName(f)));
             File.Copy(Exemple("carte_cps.txt"), Carte, true);
-
-            Entite lib = Lire("lib.txt");
-            FctExportees.TLS_SetProp(lib, "dossier_ressources", dossier);
-            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_InitLIB(lib));
+            Charger(dossier);
             return dossier;
+        }
+
+        /// <summary>
+        /// TLS_InitLIB avec les paramètres de l'exemple sur ce dossier de ressources.
+        /// </summary>
+        public static void Charger(string dossier)
+        {
+            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_InitLIB(Lire("lib.txt", "dossier_ressources", dossier)));
         }
 
         public const int Port = 8731;
@@ -108,7 +113,10 @@ namespace LibTLS.Tests
             return Path.Combine(Racine, "exemple", fichier);
         }
 
-        public static Entite Lire(string fichier)
+        /// <summary>
+        /// L'entité du fichier de exemple/, puis les paires clé, valeur données en plus.
+        /// </summary>
+        public static Entite Lire(string fichier, params string[] clesValeurs)
         {
             Entite entite;
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_AllouerEntite(out entite));
@@ -118,6 +126,8 @@ namespace LibTLS.Tests
                 if (i > 0 && !ligne.StartsWith("#"))
                     FctExportees.TLS_SetProp(entite, ligne.Substring(0, i).Trim(), ligne.Substring(i + 1).Trim());
             }
+            for (int i = 0; i + 1 < clesValeurs.Length; i += 2)
+                FctExportees.TLS_SetProp(entite, clesValeurs[i], clesValeurs[i + 1]);
             return entite;
         }
 

@@ -26,14 +26,6 @@ namespace LibTLS.Tests
             return dossier;
         }
 
-        private static Entite Lire(string fichier, params string[] clesValeurs)
-        {
-            Entite entite = Hote.Lire(fichier);
-            for (int i = 0; i + 1 < clesValeurs.Length; i += 2)
-                FctExportees.TLS_SetProp(entite, clesValeurs[i], clesValeurs[i + 1]);
-            return entite;
-        }
-
         [Fact]
         public void DeclarerMedecinTraitantPuisCreerARL()
         {
@@ -75,7 +67,7 @@ namespace LibTLS.Tests
             Session();
             Entite resultat;
             // Bornes comprises ; TR n'a rien dans la période, OF (le 04/02) n'est pas demandé.
-            Entite recherche = Lire("recherche-hr.txt", "filtre", "tr; lb;am", "date_debut", "20260203", "date_fin", "20260205");
+            Entite recherche = Hote.Lire("recherche-hr.txt", "filtre", "tr; lb;am", "date_debut", "20260203", "date_fin", "20260205");
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.HR_Consulter(recherche, Hote.Lire("vitale.txt"), out resultat));
             Assert.Equal("LB;AM", resultat.GetProp<string>("categories"));
             Assert.Equal(1, resultat.GetProp<int>("am/nb_executions"));
@@ -83,7 +75,7 @@ namespace LibTLS.Tests
             Assert.Equal(1, resultat.GetProp<int>("nb_completudes"));
 
             // L'historique de l'assuré n'est tenu que depuis le 01/01/2025 : le mois d'avant est absent.
-            recherche = Lire("recherche-hr.txt", "date_debut", "20241201", "date_fin", "20250131");
+            recherche = Hote.Lire("recherche-hr.txt", "date_debut", "20241201", "date_fin", "20250131");
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.HR_Consulter(recherche, Hote.Lire("vitale.txt"), out resultat));
             Assert.Equal("", resultat.GetProp<string>("categories"));
             Assert.Equal(2, resultat.GetProp<int>("nb_completudes"));
@@ -108,7 +100,7 @@ namespace LibTLS.Tests
 
             // À une autre date de référence, seules les parties en vigueur ce jour-là sont rendues.
             Entite avant;
-            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.ADR_AcquerirLesDroits(Lire("vitale.txt", "date_reference", "20250601"), out avant));
+            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.ADR_AcquerirLesDroits(Hote.Lire("vitale.txt", "date_reference", "20250601"), out avant));
             Assert.Equal("20251231", avant.GetProp<string>("ben/date_fin_droits_amo_1"));
             Assert.False(avant.Contient("ben/code_mode_gestion_complementaire"));
 
@@ -125,17 +117,17 @@ namespace LibTLS.Tests
         {
             Session();
             Entite resultat;
-            Assert.Equal(CodeErreurTLS.ERR_CPX_TLS_INCONNUE, FctExportees.HR_Consulter(Hote.Lire("recherche-hr.txt"), Lire("vitale.txt", "ass/nir", "185057512345674"), out resultat));
+            Assert.Equal(CodeErreurTLS.ERR_CPX_TLS_INCONNUE, FctExportees.HR_Consulter(Hote.Lire("recherche-hr.txt"), Hote.Lire("vitale.txt", "ass/nir", "185057512345674"), out resultat));
             Assert.Equal("siram_10", resultat.GetProp<string>("code"));
             Assert.Contains("NIR de l'assuré est incorrect", resultat.GetProp<string>("message"));
 
-            Assert.Equal(CodeErreurTLS.ERR_CPX_TLS_INCONNUE, FctExportees.ADR_AcquerirLesDroits(Lire("vitale.txt", "ben/rang", "2"), out resultat));
+            Assert.Equal(CodeErreurTLS.ERR_CPX_TLS_INCONNUE, FctExportees.ADR_AcquerirLesDroits(Hote.Lire("vitale.txt", "ben/rang", "2"), out resultat));
             Assert.Equal("siram_20", resultat.GetProp<string>("code"));
 
             // Un bénéficiaire déjà déclaré chez un autre médecin : siram_80, que FctExportees distingue.
-            Entite lea = Lire("vitale.txt", "ben/prenom", "Léa", "ben/date_naissance", "20150930");
+            Entite lea = Hote.Lire("vitale.txt", "ben/prenom", "Léa", "ben/date_naissance", "20150930");
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.DMT_Declarer(lea, out resultat));
-            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_OuvrirSessionAS(Lire("as.txt", "id_facturation", "987654321")));
+            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_OuvrirSessionAS(Hote.Lire("as.txt", "id_facturation", "987654321")));
             Assert.Equal(CodeErreurTLS.ERR_PSDP_SIRAM_80, FctExportees.DMT_Declarer(lea, out resultat));
             Assert.Equal("siram_80", resultat.GetProp<string>("code"));
             Assert.Equal("Le bénéficiaire a déjà déclaré un autre médecin traitant.", resultat.GetProp<string>("message"));

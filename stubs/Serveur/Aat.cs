@@ -2,7 +2,6 @@
 // guideline durations read from donnees/aat_motifs.xml and donnees/aat_durees.xml on each request.
 using System;
 using System.Globalization;
-using System.IO;
 using System.Text;
 using System.Threading;
 using System.Xml;
@@ -39,8 +38,8 @@ namespace Serveur
                 {
                     case "GetVersionsReferentielRequest":
                         x.WriteStartElement("GetVersionReferentielReturn", "");
-                        x.WriteElementString("VersionMotifs", "", Donnees("aat_motifs.xml").GetAttribute("version"));
-                        x.WriteElementString("VersionDureesIndicatives", "", Donnees("aat_durees.xml").GetAttribute("version"));
+                        x.WriteElementString("VersionMotifs", "", Soap.Donnees("aat_motifs.xml").DocumentElement.GetAttribute("version"));
+                        x.WriteElementString("VersionDureesIndicatives", "", Soap.Donnees("aat_durees.xml").DocumentElement.GetAttribute("version"));
                         x.WriteEndElement();
                         break;
                     case "GetListeMotifsRequest":
@@ -48,11 +47,11 @@ namespace Serveur
                         if (!int.TryParse(Texte(op, "CodeFiltre", ns), out filtre))
                             throw new FauteSoap("REQUETE_INVALIDE", "Le code de filtre des motifs manque.");
                         x.WriteStartElement("GetListeMotifsReturn", "");
-                        EcrireMotifs(x, Donnees("aat_motifs.xml"));
+                        EcrireMotifs(x, Soap.Donnees("aat_motifs.xml").DocumentElement);
                         x.WriteEndElement();
                         break;
                     case "GetDureesIndicativesRequest":
-                        EcrireDurees(x, Donnees("aat_durees.xml"));
+                        EcrireDurees(x, Soap.Donnees("aat_durees.xml").DocumentElement);
                         break;
                     case "CreerFluxAATRequest":
                         EcrireAccuse(x, requete, op, ns);
@@ -63,13 +62,6 @@ namespace Serveur
                 x.WriteEndElement();
             }
             return Soap.Enveloppe(corps.ToString());
-        }
-
-        static XmlElement Donnees(string fichier)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "donnees", fichier));
-            return doc.DocumentElement;
         }
 
         static string Texte(XmlNode noeud, string chemin, XmlNamespaceManager ns)
@@ -165,7 +157,7 @@ namespace Serveur
             if (string.IsNullOrEmpty(Texte(avis, "aat:Prescripteur/aat:ADELI", ns)) && string.IsNullOrEmpty(Texte(avis, "aat:Prescripteur/aat:RPPS", ns)))
                 throw new FauteSoap("PRESCRIPTEUR_INCONNU", "Le prescripteur n'a ni numéro ADELI ni numéro RPPS.");
 
-            XmlElement motifs = Donnees("aat_motifs.xml");
+            XmlElement motifs = Soap.Donnees("aat_motifs.xml").DocumentElement;
             foreach (XmlNode argument in assure.SelectNodes("aat:ArretDeTravail/aat:Argument", ns))
             {
                 string code = Texte(argument, "aat:Code", ns);

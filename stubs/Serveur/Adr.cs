@@ -2,7 +2,6 @@
 // beneficiary are read from donnees/adr.xml.
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Xml;
 
@@ -37,8 +36,7 @@ namespace Serveur
             Controles.Date(naissance, "de naissance");
             string rang = Texte(beneficiaire, "req:SituationAdministrativeAMO/req:RangdeNaissance", ns);
 
-            XmlDocument donnees = new XmlDocument();
-            donnees.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "donnees", "adr.xml"));
+            XmlDocument donnees = Soap.Donnees("adr.xml");
             XmlNamespaceManager nd = Soap.Espaces(donnees, "adr", NsReponse);
             XmlElement trouve = donnees.SelectNodes("/adr:droits/adr:BeneficiaireDeSoins", nd).Cast<XmlElement>().FirstOrDefault(b =>
                 Texte(b, "adr:Assure/adr:NIRassure/adr:Num", nd) + Texte(b, "adr:Assure/adr:NIRassure/adr:Cle", nd) == nir

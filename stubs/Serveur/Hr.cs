@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Xml;
 
@@ -35,8 +34,7 @@ namespace Serveur
             if (fin < debut)
                 throw new FauteSoap("siram_30", "La période demandée finit avant de commencer.");
 
-            XmlDocument donnees = new XmlDocument();
-            donnees.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "donnees", "hr.xml"));
+            XmlDocument donnees = Soap.Donnees("hr.xml");
             XmlNamespaceManager nd = Soap.Espaces(donnees, "pers", NsPers);
             XmlElement assure = (XmlElement)donnees.SelectSingleNode("/pers:historiques/pers:assure[@nir='" + nir + "']", nd);
             if (assure == null)

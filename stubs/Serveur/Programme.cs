@@ -85,6 +85,16 @@ namespace Serveur
                 + corps + "</soap:Body></soap:Envelope>";
         }
 
+        /// <summary>
+        /// Un fichier de données du serveur (donnees/ à côté de l'exécutable).
+        /// </summary>
+        public static XmlDocument Donnees(string fichier)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "donnees", fichier));
+            return doc;
+        }
+
         public static XmlNamespaceManager Espaces(XmlDocument doc, params string[] prefixesEtEspaces)
         {
             XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
