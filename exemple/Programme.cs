@@ -25,7 +25,7 @@ namespace Exemple
             Entite resultat = null;
             CodeErreurTLS code = CodeErreurTLS.SUCCES;
 
-            if (fct.StartsWith("DMT_") || fct.StartsWith("HR_") || fct.StartsWith("AAT_") || fct.StartsWith("ADR_"))
+            if (fct == "TLS_OuvrirSessionAS" || fct.StartsWith("DMT_") || fct.StartsWith("HR_") || fct.StartsWith("AAT_") || fct.StartsWith("ADR_"))
                 code = FctExportees.TLS_OuvrirSessionAS(Lire("as.txt"));
             if (code != CodeErreurTLS.SUCCES)
                 fct = "TLS_OuvrirSessionAS";

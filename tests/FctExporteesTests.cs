@@ -148,6 +148,20 @@ namespace LibTLS.Tests
         }
 
         [Fact]
+        public void AnalyserListeLesChampsDuModele()
+        {
+            string modele = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ressources", "formulaire-arl-dmt.pdf");
+            string[] champs = Formulaire.Analyser(modele).TrimEnd('\n').Split('\n');
+            Assert.Equal("0 - ps_nom", champs[0]);
+            Assert.Equal("1 - ps_id_fac", champs[1]);
+            Assert.Equal("15 - centre", champs[15]);
+            Assert.Equal(16, champs.Length);
+
+            var ex = Assert.Throws<ExceptionsTLS>(() => Formulaire.Analyser(modele + ".absent"));
+            Assert.Equal(CodeErreurTLS.EFichierNExistePas, ex.CodeErreur);
+        }
+
+        [Fact]
         public void FormulaireSansSessionOuSansModele()
         {
             FctExportees.TLS_TermLIB();

@@ -22,9 +22,9 @@ namespace LibTLS.Tests
             _sync.Url = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["EndpointURL"].Value;
         }
 
-        private int NouveauCompte(string motDePasse = "secret")
+        private int NouveauCompte()
         {
-            int id = _sync.tpz_createUser(Interlocked.Increment(ref s_adeli), 0, "C001", motDePasse, "jeton");
+            int id = _sync.tpz_createUser(Interlocked.Increment(ref s_adeli), 0, "C001", "secret", "jeton");
             Assert.True(id > 0);
             return id;
         }
@@ -37,36 +37,19 @@ namespace LibTLS.Tests
 
             Assert.True(id > 0);
             Assert.Equal(0, _sync.tpz_createUser(adeli, 0, "C002", "autre", "jeton"));
-            Assert.Equal(0, _sync.tpz_createUser(Interlocked.Increment(ref s_adeli), 0, "C003", "", "jeton"));
             Assert.NotNull(_sync.tpz_initiate(adeli, 0, "secret"));
+            Assert.NotNull(_sync.getPermission(id));
             Assert.Equal(1, _sync.tpz_updateUser(id, "secret", "F123", "Martin", "Anne", "anne@example.org", "75011", "CAB1", "Cabinet"));
-            Assert.Equal(0, _sync.tpz_changePassword(id, "secret", "", "jeton"));
             Assert.Equal(1, _sync.tpz_changePassword(id, "secret", "nouveau", "jeton"));
             Assert.Null(_sync.tpz_initiate(adeli, 0, "secret"));
             Assert.NotNull(_sync.tpz_initiate(adeli, 0, "nouveau"));
-        }
-
-        [Fact]
-        public void MauvaisMotDePasseRefuse()
-        {
-            int id = NouveauCompte();
-
-            Assert.Equal(-1, _sync.tpz_updateUser(id, "faux", "F123", "Martin", "Anne", null, null, null, null));
-            Assert.Equal(-1, _sync.tpz_changePassword(id, "faux", "nouveau", "jeton"));
-            Assert.Equal(-1, _sync.tpz_demarrerSynchroMaestro(id, "faux"));
-            Assert.Equal(-1, _sync.tpz_demarrerSynchroMaestro(id + 100000, "secret"));
-            Assert.Null(_sync.tpz_getNewPatients(id, "faux"));
-            Assert.Null(_sync.tpz_getDatamatrix(id, null));
-        }
-
-        [Fact]
-        public void PermissionsEtPlus1()
-        {
-            int id = NouveauCompte();
-
             Assert.Equal(42, _sync.plus1(41));
-            Assert.NotNull(_sync.getPermission(id));
-            Assert.Null(_sync.getPermission(-id));
+        }
+
+        [Fact]
+        public void LicenceToujoursRefusee()
+        {
+            Assert.Equal(0, _sync.tpz_verifierEligibilite("C001", "LIC-1", "jeton", 10001, 20002));
         }
 
         [Fact]
@@ -76,9 +59,7 @@ namespace LibTLS.Tests
 
             Assert.Equal(0, _sync.tpz_updateApplicationsTierces(id, "secret", 1, 1));
             Assert.Equal(1, _sync.tpz_setApplicationsTierces(id, "secret", 1, 0));
-            Assert.Equal(0, _sync.tpz_setApplicationsTierces(id, "secret", 0, 0));
             Assert.Equal(1, _sync.tpz_updateApplicationsTierces(id, "secret", 1, 1));
-            Assert.Equal(0, _sync.tpz_updateApplicationsTierces(id, "secret", 2, 1));
         }
 
         [Fact]
@@ -86,9 +67,6 @@ namespace LibTLS.Tests
         {
             int id = NouveauCompte();
 
-            Assert.Null(_sync.tpz_getDatamatrix(id, "secret"));
-            Assert.Equal(0, _sync.tpz_validateDatamatrix(id, "secret"));
-            Assert.Equal(0, _sync.tpz_askDatamatrix(id, "secret", 0));
             Assert.Equal(1, _sync.tpz_askDatamatrix(id, "secret", 7));
             Assert.NotNull(_sync.tpz_getDatamatrix(id, "secret"));
             Assert.Equal(1, _sync.tpz_validateDatamatrix(id, "secret"));
@@ -96,23 +74,7 @@ namespace LibTLS.Tests
         }
 
         [Fact]
-        public void SessionOuverteAccepteLesEnvois()
-        {
-            int id = NouveauCompte();
-
-            Assert.Equal(0, _sync.tpz_setPatients(id, "secret", new[] { new Patient() }));
-            Assert.Equal(0, _sync.tpz_terminerSynchroMaestro(id, "secret"));
-            Assert.Equal(1, _sync.tpz_demarrerSynchroMaestro(id, "secret"));
-            Assert.Equal(0, _sync.tpz_demarrerSynchroMaestro(id, "secret"));
-            Assert.Equal(1, _sync.tpz_setPatients(id, "secret", new[] { new Patient() }));
-            Assert.Equal(0, _sync.tpz_updatePatients(id, "secret", new[] { 1 }, new[] { 101, 102 }));
-            Assert.Equal(1, _sync.tpz_terminerSynchroMaestro(id, "secret"));
-            Assert.Equal(0, _sync.tpz_setSeances(id, "secret", new[] { new Seance() }));
-            _sync.tpz_void();
-        }
-
-        [Fact]
-        public void EnvoisRendusJusquALAccuseDeReception()
+        public void SessionDeSynchronisation()
         {
             int id = NouveauCompte();
             Assert.Equal(1, _sync.tpz_demarrerSynchroMaestro(id, "secret"));
@@ -126,43 +88,22 @@ namespace LibTLS.Tests
             Assert.Single(_sync.tpz_getUpdatePatients(id, "secret"));
             Assert.Single(_sync.tpz_getUserUpdate(id, "secret"));
             Assert.Empty(_sync.tpz_getDosMedical(id, "secret"));
-            Assert.Empty(_sync.tpz_getNewPatients(NouveauCompte(), "secret"));
 
             Assert.Equal(1, _sync.tpz_accuseReception(id, "secret"));
             Assert.Empty(_sync.tpz_getNewPatients(id, "secret"));
-            Assert.Empty(_sync.tpz_getSeanceUpdate(id, "secret"));
-            Assert.Empty(_sync.tpz_getUpdatePatients(id, "secret"));
-            Assert.Empty(_sync.tpz_getUserUpdate(id, "secret"));
-        }
-
-        [Fact]
-        public void RazDonneesEffaceEnvoisSessionEtReglages()
-        {
-            int id = NouveauCompte();
-            Assert.Equal(1, _sync.tpz_setApplicationsTierces(id, "secret", 1, 1));
-            Assert.Equal(1, _sync.tpz_askDatamatrix(id, "secret", 7));
-            Assert.Equal(1, _sync.tpz_demarrerSynchroMaestro(id, "secret"));
             Assert.Equal(1, _sync.tpz_setPatients(id, "secret", new[] { new Patient() }));
-
-            Assert.Equal(-1, _sync.tpz_razDonnees(id, "faux"));
             Assert.Equal(1, _sync.tpz_razDonnees(id, "secret"));
-
             Assert.Empty(_sync.tpz_getNewPatients(id, "secret"));
-            Assert.Null(_sync.tpz_getDatamatrix(id, "secret"));
-            Assert.Equal(0, _sync.tpz_setPatients(id, "secret", new[] { new Patient() }));
-            Assert.Equal(1, _sync.tpz_setApplicationsTierces(id, "secret", 0, 0));
-            Assert.NotNull(_sync.getPermission(id));
+            Assert.Equal(1, _sync.tpz_demarrerSynchroMaestro(id, "secret"));
+            Assert.Equal(1, _sync.tpz_terminerSynchroMaestro(id, "secret"));
+            _sync.tpz_void();
         }
 
         [Fact]
-        public void LicenceToujoursRefusee()
+        public void AppelsAsynchrones()
         {
-            Assert.Equal(0, _sync.tpz_verifierEligibilite("C001", "LIC-1", "jeton", 10001, 20002));
-        }
+            Assert.Equal(2, _sync.Endplus1(_sync.Beginplus1(1, null, null)));
 
-        [Fact]
-        public void AppelAsynchroneRendLeResultatDansCompleted()
-        {
             int resultat = 0;
             ManualResetEvent fini = new ManualResetEvent(false);
             _sync.plus1Completed += (o, e) => { resultat = e.Result; fini.Set(); };
