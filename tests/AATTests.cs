@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using LibTLS.DLL;
+using LibTLS.TeleServices.AAT;
 using LibTLS.Tools;
 using LibTLS.Trace_Exception;
 using Xunit;
@@ -23,34 +24,6 @@ namespace LibTLS.Tests
             XmlDocument doc = new XmlDocument();
             doc.Load(Path.Combine(Hote.Racine, "stubs", "Serveur", "donnees", fichier));
             return doc.DocumentElement.GetAttribute("version");
-        }
-
-        /// <summary>
-        /// Une nouvelle exécution de l'hôte, comme l'exemple en lance une par fonction : un domaine
-        /// d'application neuf, où la librairie relit ses tables dans le dossier de ressources.
-        /// </summary>
-        private static string NouvelHote(string dossier, Func<string> fonction)
-        {
-            AppDomain domaine = AppDomain.CreateDomain("hote", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domaine.SetData("dossier", dossier);
-                domaine.SetData("fonction", fonction);
-                domaine.DoCallBack(Executer);
-                return (string)domaine.GetData("resultat");
-            }
-            finally
-            {
-                AppDomain.Unload(domaine);
-            }
-        }
-
-        private static void Executer()
-        {
-            AppDomain domaine = AppDomain.CurrentDomain;
-            Hote.Charger((string)domaine.GetData("dossier"));
-            Hote.OuvrirSession();
-            domaine.SetData("resultat", ((Func<string>)domaine.GetData("fonction"))());
         }
 
         private static Entite Tables()
@@ -106,13 +79,20 @@ namespace LibTLS.Tests
             Assert.Equal(2, durees.GetProp<int>("nb_types_emploi"));
             Assert.Equal("Travail sédentaire", durees.GetProp<string>("type_emploi1/libelle"));
             Assert.Equal("<1j;7j;21j", durees.GetProp<string>("type_emploi1/duree"));
+
+            // Une ligne qui prolonge le chemin d'une autre : la colonne s'arrête avant la ligne.
+            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.AAT_ListerDurees("B0102", out durees));
+            Assert.Equal("Bronchite aiguë;avec surinfection", durees.GetProp<string>("duree_ref2"));
+            Assert.Equal("Tout type d'emploi", durees.GetProp<string>("type_emploi1/libelle"));
+            Assert.Equal("3j;7j", durees.GetProp<string>("type_emploi1/duree"));
         }
 
         [Fact]
         public void CreerFluxPuisAccuse()
         {
-            Hote.Initialiser();
+            string dossier = Hote.Initialiser();
             Hote.OuvrirSession();
+            File.WriteAllText(Path.Combine(dossier, "trace_tls_flux.ini"), "");
             Entite vitale = Hote.Lire("vitale.txt");
             Entite accuse = Envoyer(CodeErreurTLS.SUCCES, Hote.Lire("aat-flux.txt"), vitale);
             Assert.StartsWith("AAT-", accuse.GetProp<string>("identification"));
@@ -124,6 +104,18 @@ namespace LibTLS.Tests
             Entite arl;
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.AAT_CreerARL(vitale, accuse, out arl));
             Assert.EndsWith(accuse.GetProp<string>("identification") + ".pdf", arl.GetProp<string>("chemin"));
+
+            // Accident de trajet : la date commune aux circonstances part avec lui. Un médecin
+            // (nir_type 0) est envoyé sous son numéro ADELI seul.
+            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_OuvrirSessionAS(Hote.Lire("as.txt", "nir_type", "0")));
+            Envoyer(CodeErreurTLS.SUCCES, Hote.Lire("aat-flux.txt", "circonstance/est_cu", "true", "circonstance/at_date", "20261210"), vitale);
+            XmlDocument requete = new XmlDocument();
+            requete.Load(Path.Combine(dossier, "flux", "AAT_CreerFlux_IN.xml"));
+            var ns = new XmlNamespaceManager(requete.NameTable);
+            ns.AddNamespace("aat", "urn:siram:avisarrettravail");
+            Assert.Equal("2026-12-10", requete.SelectSingleNode("//aat:Circonstance[aat:Nature/@Q='CU']/aat:Date", ns)?.InnerText);
+            Assert.Equal("81000123456", requete.SelectSingleNode("//aat:Prescripteur/aat:ADELI", ns).InnerText);
+            Assert.Null(requete.SelectSingleNode("//aat:Prescripteur/aat:PSAM", ns));
         }
 
         /// <summary>
@@ -147,30 +139,54 @@ namespace LibTLS.Tests
                 return libelle + "|" + r.GetProp<string>("duree_ref1");
             };
 
-            Assert.Equal("Affections ostéo-articulaires|Entorse bénigne", NouvelHote(dossier, lancer));
+            Assert.Equal("Affections ostéo-articulaires|Entorse bénigne", Hote.NouvelHote(dossier, lancer));
             Assert.Contains("<Version>" + VersionServeur("aat_motifs.xml") + "</Version>", File.ReadAllText(motifs));
             Assert.Contains("<Version>" + VersionServeur("aat_durees.xml") + "</Version>", File.ReadAllText(durees));
 
             File.WriteAllText(motifs, File.ReadAllText(motifs).Replace("Affections ostéo-articulaires", "Libellé du cache"));
             File.WriteAllText(durees, File.ReadAllText(durees).Replace("Entorse bénigne", "Durée du cache"));
-            Assert.Equal("Libellé du cache|Durée du cache", NouvelHote(dossier, lancer));
+            Assert.Equal("Libellé du cache|Durée du cache", Hote.NouvelHote(dossier, lancer));
 
             File.WriteAllText(motifs, File.ReadAllText(motifs).Replace(VersionServeur("aat_motifs.xml"), "ancienne"));
             File.WriteAllText(durees, File.ReadAllText(durees).Replace(VersionServeur("aat_durees.xml"), "ancienne"));
-            Assert.Equal("Affections ostéo-articulaires|Entorse bénigne", NouvelHote(dossier, lancer));
+            Assert.Equal("Affections ostéo-articulaires|Entorse bénigne", Hote.NouvelHote(dossier, lancer));
             Assert.DoesNotContain("ancienne", File.ReadAllText(motifs) + File.ReadAllText(durees));
+
+            // Un cache abîmé (écriture interrompue) est téléchargé de nouveau.
+            File.WriteAllText(motifs, File.ReadAllText(motifs).Substring(0, 100));
+            File.WriteAllText(durees, File.ReadAllText(durees).Substring(0, 100));
+            Assert.Equal("Affections ostéo-articulaires|Entorse bénigne", Hote.NouvelHote(dossier, lancer));
         }
 
         [Fact]
         public void TablesPasEncoreTelechargees()
         {
             string dossier = Hote.Initialiser();
-            string codes = NouvelHote(dossier, () =>
+            string codes = Hote.NouvelHote(dossier, () =>
             {
                 Entite r;
                 return (Int16)FctExportees.AAT_ListerDurees("A0102", out r) + " " + (Int16)FctExportees.AAT_ListerMotifs("A01", out r);
             });
             Assert.Equal((Int16)CodeErreurTLS.DUREES_INDIC_NON_CHARGEES + " " + (Int16)CodeErreurTLS.INTERNE_AAT_MOTIF, codes);
+
+            // Une version dont le téléchargement a échoué n'est pas comptée comme chargée.
+            Hote.ArreterServeur();
+            try
+            {
+                codes = Hote.NouvelHote(dossier, () =>
+                {
+                    Entite r;
+                    var echec = Assert.Throws<ExceptionsTLS>(() => AAT_ListerMotifs.Charger("2026.11.02"));
+                    Hote.DemarrerServeur();
+                    AAT_ListerMotifs.Charger("2026.11.02");
+                    return echec.CodeErreur + " " + FctExportees.AAT_ListerMotifs(null, out r);
+                });
+            }
+            finally
+            {
+                Hote.DemarrerServeur();
+            }
+            Assert.Equal("ERR_TLS_CONNEXION SUCCES", codes);
         }
 
         [Fact]

@@ -17,7 +17,17 @@ namespace LibTLS.Tests
             Assert.Equal("Lyon", e.GetProp<string>("ADR/VILLE"));
             Assert.Equal("69001", e.GetProp<string>("/adr//cp"));
             Assert.True(e.Contient("Adr/CP"));
+
+            // Une sous-entité d'une classe dérivée est parcourue et gardée telle quelle.
+            var patient = new EntiteDerivee();
+            patient["nom"] = "Durand";
+            e["patient"] = patient;
+            e["patient/prenom"] = "Jean";
+            Assert.Same(patient, e.GetProp("patient"));
+            Assert.Equal("Durand", e.GetProp<string>("patient/nom"));
         }
+
+        private class EntiteDerivee : Entite { }
 
         [Fact]
         public void GetPropDefautEtConversionEchouee()
@@ -31,6 +41,9 @@ namespace LibTLS.Tests
             Assert.Equal(CodeErreurTLS.ERR_PROP_INVALIDE, ex.CodeErreur);
             ex = Assert.Throws<ExceptionsTLS>(() => e.GetProp<string>("absente"));
             Assert.Equal(CodeErreurTLS.ERR_PROP_INTROUVABLE, ex.CodeErreur);
+
+            e["vide"] = null;
+            Assert.Null(e.GetProp<int?>("vide"));
         }
 
         [Fact]

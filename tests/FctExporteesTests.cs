@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
+using iTextSharp.text;
 using iTextSharp.text.pdf;
 using LibTLS.DLL;
 using LibTLS.Tools;
@@ -123,6 +125,13 @@ namespace LibTLS.Tests
             Assert.Equal("Durand", Champ(cerfa, "nom"));
             Assert.Equal("7", Champ(cerfa, "clé1"));
 
+            // Une carte sans nom ni prénom usuels de l'assuré.
+            Entite sansNom = Hote.Lire("vitale.txt");
+            ((Entite)sansNom["ass"]).Map.Remove("nom_usuel");
+            ((Entite)sansNom["ass"]).Map.Remove("prenom");
+            Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.DMT_CreerCerfa(sansNom, out cerfa));
+            Assert.Equal("Durand", Champ(cerfa, "nom ben"));
+
             Entite arl;
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.DMT_CreerARL(vitale, Hote.Lire("accuse-dmt.txt"), out arl));
             Assert.EndsWith("DMT-000123.pdf", arl.GetProp<string>("chemin"));
@@ -140,6 +149,7 @@ namespace LibTLS.Tests
             Entite cerfa;
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.AAT_CreerCerfa(Hote.Lire("aat.txt"), vitale, out cerfa));
             Assert.Equal("Boulangerie Petit", Champ(cerfa, "NOM EMPLOYEUR"));
+            Assert.Equal("Martin Paul", Champ(cerfa, "NOM MEDECIN"));
 
             Entite arl;
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.AAT_CreerARL(vitale, Hote.Lire("accuse-aat.txt"), out arl));
@@ -159,6 +169,55 @@ namespace LibTLS.Tests
 
             var ex = Assert.Throws<ExceptionsTLS>(() => Formulaire.Analyser(modele + ".absent"));
             Assert.Equal(CodeErreurTLS.EFichierNExistePas, ex.CodeErreur);
+
+            // Sur deux pages, l'ordre de tabulation repart de 0 à chaque page.
+            string deuxPages = Path.Combine(Path.GetTempPath(), "deux-pages.pdf");
+            Document document = new Document();
+            PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(deuxPages, FileMode.Create));
+            document.Open();
+            foreach (string nom in new[] { "page1", "page2" })
+            {
+                document.NewPage();
+                writer.AddAnnotation(new TextField(writer, new Rectangle(50, 700, 250, 720), nom).GetTextField());
+                document.Add(new Paragraph(nom));
+            }
+            document.Close();
+            Assert.Equal("0 - page1\n0 - page2\n", Formulaire.Analyser(deuxPages));
+
+            // Un modèle dont l'extension est en capitales n'est pas écrasé par le formulaire rempli.
+            string majuscules = Path.Combine(Path.GetTempPath(), "MODELE.PDF");
+            File.Copy(modele, majuscules, true);
+            string rempli = Formulaire.GenererPDF(new SortedDictionary<string, string> { { "ps_nom", "Martin" } }, majuscules);
+            Assert.NotEqual(majuscules, rempli);
+            Assert.Equal(File.ReadAllBytes(modele), File.ReadAllBytes(majuscules));
+        }
+
+        /// <summary>
+        /// trace_tls.ini, dans le dossier courant de l'hôte, nomme les fonctions tracées et leur
+        /// niveau, sans égard à la casse.
+        /// </summary>
+        [Fact]
+        public void TraceDesFonctionsConfigurees()
+        {
+            string dossier = Hote.Initialiser();
+            File.WriteAllText(Path.Combine(dossier, "trace_tls.ini"), "[Trace]\nDMT_CreerCerfa Maximum\n");
+            string courant = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(dossier);
+            try
+            {
+                Hote.NouvelHote(dossier, () =>
+                {
+                    Entite r;
+                    return FctExportees.DMT_CreerCerfa(Hote.Lire("vitale.txt"), out r).ToString();
+                });
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(courant);
+            }
+            string trace = File.ReadAllText(Path.Combine(dossier, "trace_tls.log"));
+            Assert.Contains("-> DMT_CREERCERFA", trace);
+            Assert.Contains("# Generation du PDF", trace);
         }
 
         [Fact]

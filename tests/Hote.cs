@@ -103,6 +103,34 @@ namespace LibTLS.Tests
             }
         }
 
+        /// <summary>
+        /// Une nouvelle exécution de l'hôte, comme l'exemple en lance une par fonction : un domaine
+        /// d'application neuf, où la librairie relit ses tables dans le dossier de ressources.
+        /// </summary>
+        public static string NouvelHote(string dossier, Func<string> fonction)
+        {
+            AppDomain domaine = AppDomain.CreateDomain("hote", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domaine.SetData("dossier", dossier);
+                domaine.SetData("fonction", fonction);
+                domaine.DoCallBack(Executer);
+                return (string)domaine.GetData("resultat");
+            }
+            finally
+            {
+                AppDomain.Unload(domaine);
+            }
+        }
+
+        private static void Executer()
+        {
+            AppDomain domaine = AppDomain.CurrentDomain;
+            Charger((string)domaine.GetData("dossier"));
+            OuvrirSession();
+            domaine.SetData("resultat", ((Func<string>)domaine.GetData("fonction"))());
+        }
+
         public static void OuvrirSession()
         {
             Assert.Equal(CodeErreurTLS.SUCCES, FctExportees.TLS_OuvrirSessionAS(Lire("as.txt")));

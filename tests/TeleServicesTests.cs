@@ -1,6 +1,9 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Xml;
@@ -131,6 +134,58 @@ namespace LibTLS.Tests
             Assert.Equal(CodeErreurTLS.ERR_PSDP_SIRAM_80, FctExportees.DMT_Declarer(lea, out resultat));
             Assert.Equal("siram_80", resultat.GetProp<string>("code"));
             Assert.Equal("Le bénéficiaire a déjà déclaré un autre médecin traitant.", resultat.GetProp<string>("message"));
+        }
+
+        /// <summary>
+        /// Une faute sans sous-code, comme un serveur en panne en rend, donne son code de faute.
+        /// </summary>
+        [Fact]
+        public void FauteSansSousCode()
+        {
+            Session();
+            Hote.ArreterServeur();
+            HttpListener panne = new HttpListener();
+            panne.Prefixes.Add("http://127.0.0.1:" + Hote.Port + "/");
+            panne.Start();
+            new Thread(() =>
+            {
+                byte[] faute = Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://www.w3.org/2003/05/soap-envelope\"><soap:Body><soap:Fault>"
+                    + "<soap:Code><soap:Value>soap:Receiver</soap:Value></soap:Code><soap:Reason><soap:Text xml:lang=\"fr\">Service indisponible.</soap:Text>"
+                    + "</soap:Reason></soap:Fault></soap:Body></soap:Envelope>");
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext contexte = panne.GetContext();
+                        contexte.Response.StatusCode = 500;
+                        contexte.Response.ContentType = "application/soap+xml; charset=utf-8";
+                        contexte.Response.OutputStream.Write(faute, 0, faute.Length);
+                        contexte.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                Entite resultat;
+                Entite vitale = Hote.Lire("vitale.txt");
+                Assert.Equal(CodeErreurTLS.ERR_CPX_TLS_INCONNUE, FctExportees.DMT_Declarer(vitale, out resultat));
+                Assert.Equal("Receiver", resultat.GetProp<string>("code"));
+                Assert.Equal("Service indisponible.", resultat.GetProp<string>("message"));
+                Assert.Equal(CodeErreurTLS.ERR_CPX_TLS_INCONNUE, FctExportees.HR_Consulter(Hote.Lire("recherche-hr.txt"), vitale, out resultat));
+                Assert.Equal("Receiver", resultat.GetProp<string>("code"));
+                Assert.Equal(CodeErreurTLS.ERR_CPX_TLS_INCONNUE, FctExportees.ADR_AcquerirLesDroits(vitale, out resultat));
+                Assert.Equal("Receiver", resultat.GetProp<string>("code"));
+                Assert.Equal(CodeErreurTLS.ERR_CPX_TLS_INCONNUE, FctExportees.AAT_MajTables(out resultat));
+                Assert.Equal("Receiver", resultat.GetProp<string>("code"));
+                Assert.Equal(CodeErreurTLS.ERR_CPX_TLS_INCONNUE, FctExportees.AAT_CreerFlux(Hote.Lire("aat-flux.txt"), vitale, out resultat));
+                Assert.Equal("Receiver", resultat.GetProp<string>("code"));
+            }
+            finally
+            {
+                panne.Close();
+                Hote.DemarrerServeur();
+            }
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace LibTLS.Tools {
 				return val;
 
 			// sinon on verifie que c'est une Entite que l'on veut parcourir (on ne sait pas aller dans une variable primitive)
-			if(val.GetType() != typeof(Entite))
+			if(!(val is Entite))
 				throw new ExceptionsTLS(CodeErreurTLS.ERR_PROP_INTROUVABLE, "Sous-entite " + cle + " inexistante.");
 			Entite sousEnt = (Entite)val;
 
@@ -98,9 +98,9 @@ namespace LibTLS.Tools {
 				if (typeof(T).IsEnum)
 					val = (T)Enum.Parse(typeof(T), valEcrite.ToString());
 				else if (Nullable.GetUnderlyingType(typeof(T)) != null)
-					val = (T)Convert.ChangeType(valEcrite, Nullable.GetUnderlyingType(typeof(T)));
+					val = valEcrite == null ? default(T) : (T)Convert.ChangeType(valEcrite, Nullable.GetUnderlyingType(typeof(T)));
 				else
-					val = (T)Convert.ChangeType(valEcrite, typeof(T));
+					val = valEcrite is T ? (T)valEcrite : (T)Convert.ChangeType(valEcrite, typeof(T));
 			} catch (Exception ex) {
 				// On envoie une nouvelle exception dans le cas où la conversion est échouée.
 				throw new ExceptionsTLS(CodeErreurTLS.ERR_PROP_INVALIDE, "Propriete " + cle + " invalide. " + ex);
@@ -162,8 +162,6 @@ namespace LibTLS.Tools {
 			// Si jamais il existe plusieures clés restantes dans le chemin
 			if (chemin.Count > 0) {
                 ExceptionsTLS.TracePropIntrouvable = false;
-                // The exact type check in GetProp(Queue) means a subclass of Entite stored here is
-                // not walked as a path.
                 Entite e = GetProp<Entite>(cle, new Entite());
                 ExceptionsTLS.TracePropIntrouvable = true;
                 // On le crée et y on ajoute les autres clés hierarchiquement
@@ -238,8 +236,6 @@ namespace LibTLS.Tools {
 			try { 
 				string cle = chemin.Dequeue();
 
-                // If GetProp throws, the flag is not set back to true here; it stays false until
-                // the next reset elsewhere.
                 ExceptionsTLS.TracePropIntrouvable = false;
                 object e = GetProp(cle);
                 ExceptionsTLS.TracePropIntrouvable = true;
@@ -252,7 +248,9 @@ namespace LibTLS.Tools {
 					Entite sousEnt = (Entite)e;
 					return sousEnt.Contient(chemin);
 				}
-			} catch (Exception) { }
+			} catch (Exception) {
+				ExceptionsTLS.TracePropIntrouvable = true;
+			}
 			return false;
 		}
 

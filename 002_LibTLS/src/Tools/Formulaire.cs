@@ -32,21 +32,30 @@ namespace LibTLS.Tools
             PdfReader reader = new PdfReader(nomModele);
 
             // FileMode.Create overwrites any existing file at nomSortie.
-            PdfStamper stamper = new PdfStamper(
-                reader,
-                new FileStream(nomSortie, FileMode.Create));
-            AcroFields fields = stamper.AcroFields;
-
-            foreach (KeyValuePair<string, string> item in champs)
+            FileStream sortie = new FileStream(nomSortie, FileMode.Create);
+            try
             {
-                // An entry with a null value is skipped, so that field keeps the template's
-                // content.
-                if (!(item.Key == null || item.Value == null))
-                    fields.SetField(item.Key, item.Value);
-            }
+                PdfStamper stamper = new PdfStamper(
+                    reader,
+                    sortie);
+                AcroFields fields = stamper.AcroFields;
 
-            // The output file is complete only once Close has written it out.
-            stamper.Close();
+                foreach (KeyValuePair<string, string> item in champs)
+                {
+                    // An entry with a null value is skipped, so that field keeps the template's
+                    // content.
+                    if (!(item.Key == null || item.Value == null))
+                        fields.SetField(item.Key, item.Value);
+                }
+
+                // The output file is complete only once Close has written it out.
+                stamper.Close();
+            }
+            finally
+            {
+                sortie.Close();
+                reader.Close();
+            }
 
             return nomSortie;
         }
@@ -58,9 +67,8 @@ namespace LibTLS.Tools
             // Puts the output beside the template, e.g. "modele.pdf" becomes
             // "modele_a_imprimer-yyyyMMddHHmmss.pdf". Two calls in the same second get the same
             // name, and the later one overwrites the earlier.
-            string nomSortie = nomModele.Replace(
-                ".pdf",
-                "_a_imprimer-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".pdf");
+            string nomSortie = Path.ChangeExtension(nomModele, null)
+                + "_a_imprimer-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".pdf";
 
             return GenererPDF(champs, nomModele, nomSortie);
         }
@@ -77,7 +85,7 @@ namespace LibTLS.Tools
 
             PdfReader reader = new PdfReader(nomModele);
             AcroFields fields = reader.AcroFields;
-            SortedDictionary<int, string> fieldsOrdered = new SortedDictionary<int, string>();
+            SortedDictionary<Tuple<int, int>, string> fieldsOrdered = new SortedDictionary<Tuple<int, int>, string>();
 
             foreach (string f in fields.Fields.Keys)
             {
@@ -110,15 +118,15 @@ namespace LibTLS.Tools
                     }
                 }
 
-                // Keyed by the first widget's tab order, so two fields with the same tab order
-                // make Add throw ArgumentException.
-                fieldsOrdered.Add(fld.GetTabOrder(0), infos.ToString());
+                // Keyed by the first widget's page, then its tab order on that page.
+                fieldsOrdered.Add(Tuple.Create(fld.GetPage(0), fld.GetTabOrder(0)), infos.ToString());
             }
 
             StringBuilder sb = new StringBuilder();
 
-            foreach (KeyValuePair<int, string> pair in fieldsOrdered)
-                sb.AppendFormat("{0} - {1}\n", pair.Key, pair.Value);
+            reader.Close();
+            foreach (KeyValuePair<Tuple<int, int>, string> pair in fieldsOrdered)
+                sb.AppendFormat("{0} - {1}\n", pair.Key.Item2, pair.Value);
 
             return sb.ToString();
         }

@@ -145,8 +145,7 @@ namespace LibTLS.Tools {
 		/// <param name="dateNaissance">Date</param>
 		/// <returns>Âge</returns>
 		public static int GetAge(DateTime dateNaissance) {
-			// Day-of-year comparison shifts by one day around 29 February in leap years.
-			int apresAnnivCeAnnee = dateNaissance.DayOfYear <= DateTime.Now.DayOfYear ? 0 : 1;
+			int apresAnnivCeAnnee = dateNaissance.Month * 100 + dateNaissance.Day <= DateTime.Now.Month * 100 + DateTime.Now.Day ? 0 : 1;
 			return DateTime.Now.Year - dateNaissance.Year - apresAnnivCeAnnee;
 		}
 

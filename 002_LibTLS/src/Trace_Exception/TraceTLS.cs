@@ -158,11 +158,11 @@ namespace LibTLS.Trace_Exception {
 				/* La ligne de commentaire est considérée fermée */
 				s_estCommentaire = false;
 
-				StreamWriter SW = new StreamWriter(s_fichierSortie, true);
-				SW.WriteLine((isAppel) ? "\tEntrée:" : "\tSortie:");
+				using (StreamWriter SW = new StreamWriter(s_fichierSortie, true)) {
+					SW.WriteLine((isAppel) ? "\tEntrée:" : "\tSortie:");
 
-				EcrireArgs(SW, tabArgs);
-				SW.Close();
+					EcrireArgs(SW, tabArgs);
+				}
 			}
 		}
 
@@ -234,8 +234,7 @@ namespace LibTLS.Trace_Exception {
 
 				Type T = Obj.GetType();
 				if (T.IsArray) {
-					// The cast to object[] throws for arrays of value types such as int[].
-					foreach (object Obj1 in ((object[])Obj))
+					foreach (object Obj1 in ((Array)Obj))
 						EcrireArgs(Sw, new object[] { Obj1 });
 				} else {
 					s = Obj.ToString();

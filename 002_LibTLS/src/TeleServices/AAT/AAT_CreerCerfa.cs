@@ -94,7 +94,7 @@ namespace LibTLS.TeleServices.AAT
 
 
             //validation des donnees
-            if (nir_ass.Length != 15)
+            if (nir_ass == null || nir_ass.Length != 15)
                 throw new ExceptionsTLS(CodeErreurTLS.INTERNE_AAT_NIR_ASS);
 
             // An invalid birth date skips the age check rather than failing.
@@ -154,8 +154,7 @@ namespace LibTLS.TeleServices.AAT
             entites["EMAIL EMPLOYEUR"] = email_empl;
 
             entites["DATE CERTIFICAT"] = DateTime.Now.ToString("ddMMyyyy");
-            // Filled with the beneficiary's name, not the practitioner's.
-            entites["NOM MEDECIN"] = string.Format("{0} {1}", nom_ben, prenom_ben);
+            entites["NOM MEDECIN"] = string.Format("{0} {1}", nom_praticien, prenom_praticien);
             
             switch(arret_type) {
                 case "I":

@@ -86,7 +86,7 @@ namespace LibTLS.TeleServices.AAT
 
             Entite infos = new Entite();
             // Remplissage des infos a retourner sur l'accuse
-            infos["code"] = ex.SubCode.Code.Name; // recuperation du code retours CNAMTS stocke ds le subCode
+            infos["code"] = (ex.SubCode != null ? ex.SubCode.Code : ex.Code).Name; // recuperation du code retours CNAMTS stocke ds le subCode
             infos["message"] = ex.Message;        // Libelle associe au code retours CNAMTS -> sert d'info
 
             return infos;
@@ -200,7 +200,7 @@ namespace LibTLS.TeleServices.AAT
 
             /* Donnees Assure */
             // verif que le NIR est valide (cad 15 chiffres) sinon on lance une exception -20
-            if (nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.codeErreurEbXX);
+            if (nir == null || nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.codeErreurEbXX);
 
             // A patient under 16 is refused, but only when the birth date parses as valid.
             if (Outils.EstDateValide(date_naissance) && Outils.GetAge(date_naissance) < 16)
@@ -305,7 +305,6 @@ namespace LibTLS.TeleServices.AAT
             {
                 case 0: // Medecin AS
                     prescripteur.ADELI = nir;
-                    prescripteur.PSAM = nir;
                     break;
                 case 8: // Pharma AS
                     prescripteur.RPPS = nir;
@@ -391,14 +390,16 @@ namespace LibTLS.TeleServices.AAT
             circonCUValue.Value = AccCU ? "O" : "N";
             tabCirconAT[1] = new Circonstance();
             tabCirconAT[1].Nature = circonCUValue;
-            tabCirconAT[1].DateSpecified = false;
+            tabCirconAT[1].DateSpecified = AccCU;
+            if (AccCU) tabCirconAT[1].Date = Outils.StringToDate(date_ATCUPG);
 
             CodeStringQualifie circonPGValue = new CodeStringQualifie();
             circonPGValue.Q = "PG";
             circonPGValue.Value = AccPG ? "O" : "N";
             tabCirconAT[2] = new Circonstance();
             tabCirconAT[2].Nature = circonPGValue;
-            tabCirconAT[2].DateSpecified = false;
+            tabCirconAT[2].DateSpecified = AccPG;
+            if (AccPG) tabCirconAT[2].Date = Outils.StringToDate(date_ATCUPG);
 
             // creation des maladies
             Maladie[] tabMaladie = new Maladie[2];

@@ -166,14 +166,23 @@ namespace LibTLS.TeleServices.AAT
             string cheminFichier = Lib.CreerCheminRessource(FICHIER_DUREES);
             if (File.Exists(cheminFichier))
             {
-                XmlDocument doc = new XmlDocument();
-                // No resolver, so the cached file cannot pull in external entities or DTDs.
-                doc.XmlResolver = null;
-                doc.Load(cheminFichier);
-                s_donnees = OutilsXml.Deserialise<GetDureesIndicativesResponse>(doc);
-                // The version is read from the loaded data, so a file written by TelechargerListe
-                // reloads with the same version.
-                s_version = s_donnees.GetDureesIndicativesReturn.Version;
+                try
+                {
+                    XmlDocument doc = new XmlDocument();
+                    // No resolver, so the cached file cannot pull in external entities or DTDs.
+                    doc.XmlResolver = null;
+                    doc.Load(cheminFichier);
+                    s_donnees = OutilsXml.Deserialise<GetDureesIndicativesResponse>(doc);
+                    // The version is read from the loaded data, so a file written by TelechargerListe
+                    // reloads with the same version.
+                    s_version = s_donnees.GetDureesIndicativesReturn.Version;
+                }
+                catch (Exception)
+                {
+                    // A damaged file is ignored, so that Charger(version) downloads the table again.
+                    s_donnees = null;
+                    s_version = "";
+                }
             }
         }
 
@@ -380,9 +389,8 @@ namespace LibTLS.TeleServices.AAT
 
             int idSeparation = 0;
             int minLen = Math.Min(lib1.Length, lib2.Length);
-            // The element test comes before the bound test, so two paths where one is a prefix of
-            // the other read past the shorter array.
-            while (lib1[idSeparation].Equals(lib2[idSeparation]) && idSeparation < minLen)
+            // At least the last segment of the shorter path is left to name its row.
+            while (idSeparation < minLen - 1 && lib1[idSeparation].Equals(lib2[idSeparation]))
             {
                 ++idSeparation;
             }

@@ -104,10 +104,19 @@ namespace LibTLS.TeleServices.AAT
             // triggers a download; a null version throws here.
             if (!s_version.Equals(version))
             {
+                string ancienneVersion = s_version;
                 s_version = version;
-                // The version is stored before the download, so if the download fails the new
-                // version is kept while the old data may be gone.
-                TelechargerListe();
+                // The version is stored before the download, which writes it into the file; a
+                // failed download puts the previous one back, so the next call tries again.
+                try
+                {
+                    TelechargerListe();
+                }
+                catch (Exception)
+                {
+                    s_version = ancienneVersion;
+                    throw;
+                }
             }
         }
 
@@ -124,15 +133,24 @@ namespace LibTLS.TeleServices.AAT
             string fichier = Lib.CreerCheminRessource(FICHIER_MOTIFS);
             if (File.Exists(fichier))
             {
-                XmlDocument doc = new XmlDocument();
-                doc.Load(fichier);
+                try
+                {
+                    XmlDocument doc = new XmlDocument();
+                    doc.Load(fichier);
 
-                s_donnees = OutilsXml.Deserialise<GetListeMotifsResponse>(doc);
-                List<string> versions = OutilsXml.GetValeurs(doc, "//Version");
-                // The version is the first Version element, which TelechargerListe inserts at the
-                // top of the response node.
-                if (versions.Count > 0)
-                    s_version = versions[0];
+                    s_donnees = OutilsXml.Deserialise<GetListeMotifsResponse>(doc);
+                    List<string> versions = OutilsXml.GetValeurs(doc, "//Version");
+                    // The version is the first Version element, which TelechargerListe inserts at the
+                    // top of the response node.
+                    if (versions.Count > 0)
+                        s_version = versions[0];
+                }
+                catch (Exception)
+                {
+                    // A damaged file is ignored, so that Charger(version) downloads the list again.
+                    s_donnees = null;
+                    s_version = "";
+                }
             }
         }
 
@@ -186,13 +204,16 @@ namespace LibTLS.TeleServices.AAT
         }
 
         /// <summary>
-        /// A null or empty code returns the top-level reasons; this path does not check s_donnees
-        /// for null, unlike RechercherMotif.
+        /// A null or empty code returns the top-level reasons.
         /// </summary>
         public static MotifUnique[] RechercherSousMotifs(string motif)
         {
             if (motif == null || motif.Length == 0)
+            {
+                if (s_donnees == null)
+                    throw new ExceptionsTLS(CodeErreurTLS.INTERNE_AAT_MOTIF);
                 return s_donnees.GetListeMotifsReturn;
+            }
             return RechercherMotif(motif).ListeSousMotifs;
         }
 

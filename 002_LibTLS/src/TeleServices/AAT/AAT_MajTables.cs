@@ -74,8 +74,7 @@ namespace LibTLS.TeleServices.AAT
             }
 
             Entite reponse = new Entite();
-            // Only the first subcode is reported; a fault with no subcode throws here.
-            reponse["code"] = ex.SubCode.Code.Name;
+            reponse["code"] = (ex.SubCode != null ? ex.SubCode.Code : ex.Code).Name;
             reponse["message"] = ex.Message;
 
             return reponse;

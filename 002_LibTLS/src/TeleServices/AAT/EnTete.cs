@@ -159,7 +159,7 @@ namespace LibTLS.TeleServices.AAT
             string strCentre = infosVitale.GetProp<string>("ass/code_centre");
 
             // The NIR must have exactly 15 characters: 13 for the number, then a 2-character key.
-            if (strNiDi.Length != 15)
+            if (strNiDi == null || strNiDi.Length != 15)
             {
                 throw new ExceptionsTLS(CodeErreurTLS.NIR_INVALIDE);
             }

@@ -365,7 +365,7 @@ namespace LibTLS.TeleServices.ADR
 			Entite retour = new Entite();
 			// On récupère l'erreur Web Services et le message d'erreur
 			//-----------------------------------------------------------
-			retour["code"] = ex.SubCode.Code.Name;
+			retour["code"] = (ex.SubCode != null ? ex.SubCode.Code : ex.Code).Name;
 			retour["message"] = ex.Message;
 			return retour;
 		}
@@ -405,7 +405,7 @@ namespace LibTLS.TeleServices.ADR
 			string rang = infosVitale.GetProp<string>("ben/rang");
 			//------------------------------
 			// On créer les nir de l'assure et du beneficiaire
-			if (nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.ERR_TLS_NIR);
+			if (nir == null || nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.ERR_TLS_NIR);
 			if (nirBeneficiaire != null && nirBeneficiaire.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.ERR_TLS_NIR);
 			
 			Matricule_SE_REQ_ADR nirBen = null;

@@ -177,9 +177,7 @@ namespace LibTLS.TeleServices.ADR
             String nir_ouvrant_droit = infosVitale.GetProp<String>("ben/nir", null);
             String date_qualif_ouvrant_droit = infosVitale.GetProp<String>("ben/nir_date", null);
 
-            // A missing insured NIR fails on this Length call before the null check below is
-            // reached, so that check never sees null.
-            if (nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.codeErreurEbXX);
+            if (nir == null || nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.codeErreurEbXX);
             if (nir_ouvrant_droit != null && nir_ouvrant_droit.Length != 15)
                 throw new ExceptionsTLS(CodeErreurTLS.codeErreurEbXX);
 

@@ -151,7 +151,7 @@ namespace LibTLS.TeleServices.DMT
 
 
             // en pratique on peut avoir le souci ou loe bénéficiaire est assuré et la ligne ici ne doit pas etre remplie
-            if (valeursChamps["nom"].Equals(valeursChamps["nom ben"]) && valeursChamps["prénom"].Equals(valeursChamps["prénom ben"]))
+            if (string.Equals(valeursChamps["nom"], valeursChamps["nom ben"]) && string.Equals(valeursChamps["prénom"], valeursChamps["prénom ben"]))
             {
                 valeursChamps.Remove("nom ben");
                 valeursChamps.Remove("prénom ben");

@@ -104,8 +104,7 @@ namespace LibTLS.TeleServices.DMT
             if (ex.Detail != null) TraceTLS.TraceCom("Info developpement : "+ex.Detail.OuterXml);
 
             Entite retour = new Entite();
-            // This assumes every fault carries a subcode; a fault without one throws here.
-            retour["code"] = ex.SubCode.Code.Name;
+            retour["code"] = (ex.SubCode != null ? ex.SubCode.Code : ex.Code).Name;
             retour["message"] = ex.Message;
 
             return retour;
@@ -132,9 +131,8 @@ namespace LibTLS.TeleServices.DMT
             string codeRang = infosVitale.GetProp<string>("ben/rang");
             string qualitePorteur = infosVitale.GetProp<string>("ben/qualite");
 
-            // The insured NIR is required and must be 15 characters, 13 digits plus a 2-digit key;
-            // a missing one throws a NullReferenceException, not the NIR error.
-            if (nni_maybe_with_key.Length != 15)
+            // The insured NIR is required and must be 15 characters, 13 digits plus a 2-digit key.
+            if (nni_maybe_with_key == null || nni_maybe_with_key.Length != 15)
             {
                 throw new LibTLS.Trace_Exception.ExceptionsTLS(CodeErreurTLS.ERREUR_NNI_INVALIDE_15_CHIFFRES);
             }

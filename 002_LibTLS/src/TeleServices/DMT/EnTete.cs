@@ -205,7 +205,7 @@ namespace LibTLS.TeleServices.DMT
 			string dateNir = infosVitale.GetProp<string>("ben/nir_date", null);
 			//----------------------
 			// On créer le nir de l'assure
-			if (nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.ERR_TLS_NIR);
+			if (nir == null || nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.ERR_TLS_NIR);
 			NIR nirAssure = null;
 			if (nir != null) 
 			{

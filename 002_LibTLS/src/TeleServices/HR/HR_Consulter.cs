@@ -179,7 +179,7 @@ namespace LibTLS.TeleServices.HR
             Entite retour = new Entite();
 
             // recuperer le code erreur
-            string code = ex.SubCode.Code.Name;
+            string code = (ex.SubCode != null ? ex.SubCode.Code : ex.Code).Name;
             // recuperer le libelle erreur
             string message = ex.Message;
             retour["code"] = code;
@@ -280,7 +280,7 @@ namespace LibTLS.TeleServices.HR
             // Both NIRs must have exactly 15 characters: 13 for the number and 2 for the key,
             // which are split apart below. The beneficiary NIR is optional, but if it is given it
             // must also be 15 characters.
-            if (nir_ass.Length != 15)
+            if (nir_ass == null || nir_ass.Length != 15)
                 throw new ExceptionsTLS((CodeErreurTLS)(-20));
             if (nir_ben != null && nir_ben.Length != 15)
                 throw new ExceptionsTLS((CodeErreurTLS)(-20));
