@@ -208,12 +208,10 @@ namespace LibTLS.TeleServices.AAT
         /// </summary>
         public static MotifUnique[] RechercherSousMotifs(string motif)
         {
+            if (s_donnees == null)
+                throw new ExceptionsTLS(CodeErreurTLS.INTERNE_AAT_MOTIF);
             if (motif == null || motif.Length == 0)
-            {
-                if (s_donnees == null)
-                    throw new ExceptionsTLS(CodeErreurTLS.INTERNE_AAT_MOTIF);
                 return s_donnees.GetListeMotifsReturn;
-            }
             return RechercherMotif(motif).ListeSousMotifs;
         }
 
