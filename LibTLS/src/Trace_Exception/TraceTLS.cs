@@ -123,7 +123,7 @@ namespace LibTLS.Trace_Exception {
 			s_Niveau = GetTraceLevel(NomFct);
 
 			/* Niveau de trace de la fonction */
-			if ((ushort)s_Niveau == 0)
+			if (s_Niveau == Niveau.DESACTIVE)
 				return;
 
 			/* Indique si on est dans une fonction que l'on vient de remplir avec TraceFct */
@@ -150,7 +150,7 @@ namespace LibTLS.Trace_Exception {
 		/// <param name="tabArgs">Variables passées en paramètres à la fonction appelante.</param>
 		public static void TraceFctArg(bool isAppel, params object[] tabArgs) {
 			/* Niveau de trace de la fonction */
-			if ((ushort)s_Niveau <= 1)
+			if (s_Niveau <= Niveau.MINIMUM)
 				return;
 
 
@@ -172,7 +172,7 @@ namespace LibTLS.Trace_Exception {
 		/// <param name="TabObj">Liste d'objets à tracer.</param>
 		public static void TraceCom(params object[] TabObj) {
 			/* Niveau de trace de la fonction */
-			if ((ushort)s_Niveau <= 2 || !s_estDansFonction)
+			if (s_Niveau <= Niveau.NORMAL || !s_estDansFonction)
 				return;
 
 			StreamWriter SW = new StreamWriter(s_fichierSortie, true);
