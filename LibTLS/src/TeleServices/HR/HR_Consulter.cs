@@ -16,8 +16,8 @@ namespace LibTLS.TeleServices.HR
         public static Entite Lancer(Entite infosRequete, Entite infosVitale)
         {
             TraceTLS.TraceFct("HR_Consulter", true);
-            TraceTLS.TraceFctArg(true, new object[] { infosRequete, infosVitale });
-            TraceTLS.TraceCom(new object[] { "Debut de consultation de l'historique de remboursement" });
+            TraceTLS.TraceFctArg(true, infosRequete, infosVitale);
+            TraceTLS.TraceCom("Debut de consultation de l'historique de remboursement");
 
             Entite retour = new Entite();
 
@@ -26,7 +26,7 @@ namespace LibTLS.TeleServices.HR
             WebServicesHR ws = WebServicesHR.GetInstance();
 
             // creation du corps
-            TraceTLS.TraceCom(new object[] { "Creation Corps" });
+            TraceTLS.TraceCom("Creation Corps");
             type_consulterHR corpsMT = new type_consulterHR();
             corpsMT.RequetePersonne = CreerDonneesRequete(infosRequete, infosVitale);
             // The practitioner data comes from the shared AS.Infos entity, not from the
@@ -47,9 +47,9 @@ namespace LibTLS.TeleServices.HR
                 retour = TraiterReponseNegative(ex);
             }
 
-            TraceTLS.TraceCom(new object[] { "Fin de consultation de l'historique de remboursement" });
+            TraceTLS.TraceCom("Fin de consultation de l'historique de remboursement");
 
-            TraceTLS.TraceFctArg(false, new object[] { retour });
+            TraceTLS.TraceFctArg(false, retour);
             TraceTLS.TraceFct("HR_Consulter", false);
 
             return retour;
@@ -62,7 +62,7 @@ namespace LibTLS.TeleServices.HR
 
         private static Entite TraiterReponsePositive(type_consulterHRResponse repMT)
         {
-            TraceTLS.TraceCom(new object[] { "Traitement de la reponse positive" });
+            TraceTLS.TraceCom("Traitement de la reponse positive");
             Entite retour = new Entite();
 
             //recuperation des datas majeures
@@ -170,11 +170,11 @@ namespace LibTLS.TeleServices.HR
         /// </summary>
         private static Entite TraiterReponseNegative(SoapException ex)
         {
-            TraceTLS.TraceCom(new object[] { "Traitement de la reponse negative" });
+            TraceTLS.TraceCom("Traitement de la reponse negative");
             // Detail is optional on a SOAP fault. It is traced only when present and is not copied
             // into the returned record.
             if (ex.Detail != null)
-                TraceTLS.TraceCom(new object[] { "Info developpement : " + ex.Detail.OuterXml });
+                TraceTLS.TraceCom("Info developpement : " + ex.Detail.OuterXml);
 
             Entite retour = new Entite();
 
@@ -195,7 +195,7 @@ namespace LibTLS.TeleServices.HR
 
         private static RequetePersonne CreerDonneesRequete(Entite infosRequete, Entite infosVitale)
         {
-            TraceTLS.TraceCom(new object[] { "Creation Parametres de recherche" });
+            TraceTLS.TraceCom("Creation Parametres de recherche");
 
             string carteType = infosVitale.GetProp("carte/type", "R");
             string filtre = infosRequete.GetProp<string>("filtre", "AM");
@@ -257,7 +257,7 @@ namespace LibTLS.TeleServices.HR
         /// </summary>
         internal static type_donnees_vitale CreerDonneesVitale(Entite infosVitale)
         {
-            TraceTLS.TraceCom(new object[] { "Creation Donnees Vitales" });
+            TraceTLS.TraceCom("Creation Donnees Vitales");
 
             string carteType = infosVitale.GetProp("carte/type", "R");
 
@@ -281,14 +281,14 @@ namespace LibTLS.TeleServices.HR
             // which are split apart below. The beneficiary NIR is optional, but if it is given it
             // must also be 15 characters.
             if (nir_ass == null || nir_ass.Length != 15)
-                throw new ExceptionsTLS((CodeErreurTLS)(-20));
+                throw new ExceptionsTLS(CodeErreurTLS.ERR_NIR);
             if (nir_ben != null && nir_ben.Length != 15)
-                throw new ExceptionsTLS((CodeErreurTLS)(-20));
+                throw new ExceptionsTLS(CodeErreurTLS.ERR_NIR);
             // A beneficiary with quality "00" (the account holder) must be at least 16 years old.
             // This check only runs when the birth date is valid, and an invalid date skips the
             // check.
             if (Outils.EstDateValide(dateNaissance_ben) && qualite_ben.Equals("00") && Outils.GetAge(dateNaissance_ben) < 16)
-                throw new ExceptionsTLS((CodeErreurTLS)(-70));
+                throw new ExceptionsTLS(CodeErreurTLS.ERR_REGLE_BENEF_MOINS16);
 
             type_support_carte carte = new type_support_carte();
             carte.nature = GetTypeCarteVitale(carteType);
@@ -361,7 +361,7 @@ namespace LibTLS.TeleServices.HR
         /// </summary>
         private static type_donnees_CPS CreerDonneesCPS(Entite infosAS)
         {
-            TraceTLS.TraceCom(new object[] { "Creation Donnees CPS" });
+            TraceTLS.TraceCom("Creation Donnees CPS");
 
             long? carte_type = infosAS.GetProp<long?>("carte_type", null);
             string nir = infosAS.GetProp<string>("nir");
