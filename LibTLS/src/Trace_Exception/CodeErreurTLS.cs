@@ -29,6 +29,7 @@ namespace LibTLS.Trace_Exception {
 		ERREUR_NNI_INVALIDE_15_CHIFFRES = ERR_NIR,
 		NIR_INVALIDE = ERR_NIR,
 		INTERNE_AAT_NIR_ASS = ERR_NIR,
+		// Plus utilisé ; retiré, il changerait le nom que Mono donne aux codes de même valeur (0, -20, -70).
 		codeErreurEbXX = ERR_NIR,
 		ERR_SIGN = -21,
 		SIGNATURE = ERR_SIGN,

@@ -200,7 +200,7 @@ namespace LibTLS.TeleServices.AAT
 
             /* Donnees Assure */
             // verif que le NIR est valide (cad 15 chiffres) sinon on lance une exception -20
-            if (nir == null || nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.codeErreurEbXX);
+            if (nir == null || nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.ERR_NIR);
 
             // A patient under 16 is refused, but only when the birth date parses as valid.
             if (Outils.EstDateValide(date_naissance) && Outils.GetAge(date_naissance) < 16)

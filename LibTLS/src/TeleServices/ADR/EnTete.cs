@@ -177,9 +177,9 @@ namespace LibTLS.TeleServices.ADR
             String nir_ouvrant_droit = infosVitale.GetProp<String>("ben/nir", null);
             String date_qualif_ouvrant_droit = infosVitale.GetProp<String>("ben/nir_date", null);
 
-            if (nir == null || nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.codeErreurEbXX);
+            if (nir == null || nir.Length != 15) throw new ExceptionsTLS(CodeErreurTLS.ERR_NIR);
             if (nir_ouvrant_droit != null && nir_ouvrant_droit.Length != 15)
-                throw new ExceptionsTLS(CodeErreurTLS.codeErreurEbXX);
+                throw new ExceptionsTLS(CodeErreurTLS.ERR_NIR);
 
             NIR ADR_Assure_ID = null;
             if (nir != null)
