@@ -33,10 +33,8 @@ namespace LibTLS.TeleServices.AAT
             String GD_Regime = infosVitale.GetProp<String>("ass/code_regime");
             String orga = infosVitale.GetProp<String>("ass/code_caisse");
             String orga_gestion = infosVitale.GetProp<String>("ass/code_centre");
-            // The variables "nom" and "prenom" are swapped on read and swapped back when written,
-            // so each PDF field gets the right value.
-            String nom = infosAccuse.GetProp<String>("ben/prenom");
-            String prenom = infosAccuse.GetProp<String>("ben/nom_famille");
+            String prenom = infosAccuse.GetProp<String>("ben/prenom");
+            String nom = infosAccuse.GetProp<String>("ben/nom_famille");
             String date_naissance = infosVitale.GetProp<String>("ben/date_naissance");
             
             /* Infos PS */
@@ -62,8 +60,8 @@ namespace LibTLS.TeleServices.AAT
             donneesArl["ps_ville"] = ville;
             donneesArl["ps_cp"] = cp;
             donneesArl["patient_nir"] = nir;
-            donneesArl["patient_nom"] = prenom;
-            donneesArl["patient_prenom"] = nom;
+            donneesArl["patient_nom"] = nom;
+            donneesArl["patient_prenom"] = prenom;
             // On convertit la date au format dd/MM/aaaa pour le PDF
             String normalDate = Outils.NormaliserDate(date_naissance, "/");
             String[] dateN = normalDate.Split('/');

@@ -173,8 +173,8 @@ namespace LibTLS.TeleServices.AAT
             String info = infosVitale.GetProp<String>("ass/activite/info", null);
 
             // infos Beneficiaire
-            String nom = infosVitale.GetProp<String>("ben/prenom");
-            String prenom = infosVitale.GetProp<String>("ben/nom_famille");
+            String prenom = infosVitale.GetProp<String>("ben/prenom");
+            String nom = infosVitale.GetProp<String>("ben/nom_famille");
             String date_naissance = infosVitale.GetProp<String>("ben/date_naissance");
             String qualite = infosVitale.GetProp<String>("ben/qualite");
             // infos adresse
@@ -271,9 +271,8 @@ namespace LibTLS.TeleServices.AAT
             // Only the first 13 characters are sent; the key is dropped.
             assure.NIR = nir.Substring(0, 13); // on ne peut pas envoyer la cle de l'assuré en AAT
             assure.Qualite = qualite;
-            // As in the PDF, the swapped name variables are swapped back here.
-            assure.NomFamille = prenom;
-            assure.Prenom = nom;
+            assure.NomFamille = nom;
+            assure.Prenom = prenom;
             assure.DateNai = Outils.NormaliserDate(date_naissance);
             assure.Assureur = assureur;
             assure.Activite = activite;
