@@ -27,31 +27,31 @@ namespace LibTLS.TeleServices.AAT
             idIssuer.Value = signCertif.SubjectName.Name;
 
             //SignInfoCanon : Finie SignInfo.
-            CanonicalizationMethodType noeud1 = new CanonicalizationMethodType();
-            noeud1.Algorithm = @"http://www.w3.org/2001/10/xml-exc-c14n#";
-            SignatureMethodType noeud2 = new SignatureMethodType();
-            noeud2.Algorithm = @"http://www.w3.org/2000/09/xmldsig#rsa-sha1";
-            TransformType noeud3 = new TransformType();
-            noeud3.Algorithm = @"http://www.w3.org/2000/09/xmldsig#enveloped-signature";
-            TransformType noeud4 = new TransformType();
-            noeud4.Algorithm = @"http://www.w3.org/2001/10/xml-exc-c14n#";
-            DigestMethodType noeud5 = new DigestMethodType();
-            noeud5.Algorithm = @"http://www.w3.org/2000/09/xmldsig#sha1";
+            CanonicalizationMethodType canonicalizationMethod = new CanonicalizationMethodType();
+            canonicalizationMethod.Algorithm = @"http://www.w3.org/2001/10/xml-exc-c14n#";
+            SignatureMethodType signatureMethod = new SignatureMethodType();
+            signatureMethod.Algorithm = @"http://www.w3.org/2000/09/xmldsig#rsa-sha1";
+            TransformType transform1 = new TransformType();
+            transform1.Algorithm = @"http://www.w3.org/2000/09/xmldsig#enveloped-signature";
+            TransformType transform2 = new TransformType();
+            transform2.Algorithm = @"http://www.w3.org/2001/10/xml-exc-c14n#";
+            DigestMethodType digestMethod = new DigestMethodType();
+            digestMethod.Algorithm = @"http://www.w3.org/2000/09/xmldsig#sha1";
             // Placeholder of one zero byte; the filter overwrites DigestValue and SignatureValue
             // with the computed ones.
             byte[] digestValuePublique = new byte[] { 0x0 };
-            ReferenceType noeud = new ReferenceType();
+            ReferenceType reference = new ReferenceType();
             // The reference points to the assertion ID, and the enveloped-signature transform
             // excludes the signature from its own digest.
-            noeud.URI = "#" + strID;
-            noeud.Transforms = new TransformType[] { noeud3, noeud4 };
-            noeud.DigestMethod = noeud5;
-            noeud.DigestValue = digestValuePublique;
+            reference.URI = "#" + strID;
+            reference.Transforms = new TransformType[] { transform1, transform2 };
+            reference.DigestMethod = digestMethod;
+            reference.DigestValue = digestValuePublique;
 
             SignedInfoType signInfoCanon = new SignedInfoType();
-            signInfoCanon.CanonicalizationMethod = noeud1;
-            signInfoCanon.SignatureMethod = noeud2;
-            signInfoCanon.Reference = new ReferenceType[] { noeud };
+            signInfoCanon.CanonicalizationMethod = canonicalizationMethod;
+            signInfoCanon.SignatureMethod = signatureMethod;
+            signInfoCanon.Reference = new ReferenceType[] { reference };
 
             //KeyInfo : Cert valeur publique fournie par certificat.
             X509DataType data = new X509DataType();

@@ -43,10 +43,10 @@ namespace LibTLS.TeleServices.ADR
             SignatureMethodType signatMethodType = new SignatureMethodType();
             signatMethodType.Algorithm = "http://www.w3.org/2001/04/xmldsig-more#rsa-sha256";
 
-            TransformType xmlTransType = new TransformType();
-            xmlTransType.Algorithm = "http://www.w3.org/2000/09/xmldsig#enveloped-signature";
             TransformType enveloppedTransType = new TransformType();
-            enveloppedTransType.Algorithm = "http://www.w3.org/2001/10/xml-exc-c14n#";
+            enveloppedTransType.Algorithm = "http://www.w3.org/2000/09/xmldsig#enveloped-signature";
+            TransformType canonTransType = new TransformType();
+            canonTransType.Algorithm = "http://www.w3.org/2001/10/xml-exc-c14n#";
 
             DigestMethodType digestMethodType = new DigestMethodType();
             digestMethodType.Algorithm = "http://www.w3.org/2001/04/xmlenc#sha256";
@@ -61,7 +61,7 @@ namespace LibTLS.TeleServices.ADR
             referenceType.URI = "#" + assertionID;
             // Transform order matters: the signature element is removed first, then exclusive
             // canonicalization is applied.
-            referenceType.Transforms = new TransformType[] { xmlTransType, enveloppedTransType };
+            referenceType.Transforms = new TransformType[] { enveloppedTransType, canonTransType };
             referenceType.DigestMethod = digestMethodType;
             referenceType.DigestValue = digestValueType;
 
@@ -73,13 +73,13 @@ namespace LibTLS.TeleServices.ADR
             SignatureValueType signValueType = new SignatureValueType();
             signValueType.Value = new byte[1];
 
-            X509DataType x509My509Type = new X509DataType();
-            x509My509Type.ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.X509Certificate };
+            X509DataType x509DataType = new X509DataType();
+            x509DataType.ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.X509Certificate };
             // Only the DER bytes of the signing certificate are embedded, with no chain.
-            x509My509Type.Items = new object[] { signCertif.GetRawCertData() };
+            x509DataType.Items = new object[] { signCertif.GetRawCertData() };
 
             KeyInfoType keyInfoType = new KeyInfoType();
-            keyInfoType.Items = new object[] { x509My509Type };
+            keyInfoType.Items = new object[] { x509DataType };
             keyInfoType.ItemsElementName = new ItemsChoiceType2[] { ItemsChoiceType2.X509Data };
 
             SignatureType rootSignature = new SignatureType();
