@@ -49,7 +49,7 @@ namespace LibTLS.TeleServices.AAT
             string ville_ben = infosVitale.GetProp<string>("ben/adr/ville", null);
             string adresse_ben = infosVitale.GetProp<string>("ben/adr/ligne1", null);
             string tel_ben = infosVitale.GetProp<string>("ben/adr/tel", null);
-            string esctalier_ben = infosVitale.GetProp<string>("ben/adr/escalier", null);
+            string escalier_ben = infosVitale.GetProp<string>("ben/adr/escalier", null);
             string etage_ben = infosVitale.GetProp<string>("ben/adr/etage", null);
             string appart_ben = infosVitale.GetProp<string>("ben/adr/appart", null);
             string batiment_ben = infosVitale.GetProp<string>("ben/adr/batiment", null);
@@ -120,7 +120,7 @@ namespace LibTLS.TeleServices.AAT
             entites["VILLE"] = ville_ben;
             entites["TELEPH"] = tel_ben;
             entites["BAT"] = batiment_ben;
-            entites["ESCALIER"] = esctalier_ben;
+            entites["ESCALIER"] = escalier_ben;
             entites["ETAGE"] = etage_ben;
             entites["APPART"] = appart_ben;
             entites["CODE ACCES"] = code_acces_ben;

@@ -218,13 +218,13 @@ namespace LibTLS.TeleServices.AAT
             MotifDureesIndicatives[] motifs = s_donnees.GetDureesIndicativesReturn.MotifDureesIndicatives;
             // Matching is exact and case-sensitive; the first reason with that identification
             // wins.
-            MotifDureesIndicatives nomotif = Array.Find(motifs, m => m.Identification.Equals(motif));
-            if (nomotif == null)
+            MotifDureesIndicatives motifTrouve = Array.Find(motifs, m => m.Identification.Equals(motif));
+            if (motifTrouve == null)
             {
                 throw new ExceptionsTLS(CodeErreurTLS.MOTIF_INCONNU);
             }
 
-            return nomotif;
+            return motifTrouve;
         }
 
         /*------------------------------------------------------------------------------------------------------------------------*/

@@ -252,14 +252,14 @@ namespace LibTLS.TeleServices.ADR
 				}
 				//--------------------------------
 				PeriodesDroitsAMO_SE_INFO_ADR[] periodeDroitsAMO = ben.PeriodesDroitsAMO;
-				int l = 0;
+				int nbPeriodes = 0;
 				if (periodeDroitsAMO != null)
 				{
-					l = periodeDroitsAMO.Length;
+					nbPeriodes = periodeDroitsAMO.Length;
 					// The count key is written only when the array exists. Indexed keys are
 					// 1-based, so two periods give _1 and _2.
-					retour["ben/nb_periodes_droits_amo"] = l;
-					for (int i = 1; i <= l; i ++)
+					retour["ben/nb_periodes_droits_amo"] = nbPeriodes;
+					for (int i = 1; i <= nbPeriodes; i ++)
 					{
 						if (periodeDroitsAMO[i-1].DatedeDebutdeDroitsAMO != DateTime.MinValue) retour["ben/date_debut_droits_amo_" + i] = Outils.DateToString(periodeDroitsAMO[i-1].DatedeDebutdeDroitsAMO, "yyyyMMdd");
 						if (periodeDroitsAMO[i-1].DatedeFindeDroitsAMO != DateTime.MinValue) retour["ben/date_fin_droits_amo_" + i] = Outils.DateToString(periodeDroitsAMO[i-1].DatedeFindeDroitsAMO, "yyyyMMdd");
@@ -267,12 +267,12 @@ namespace LibTLS.TeleServices.ADR
 				}
 				//--------------------------------
 				PeriodesDeDroitsCouverture_SE_INFO_ADR[] couverture = ben.PeriodesDeCodeCouverture;
-				int b = 0;
+				int nbCouvertures = 0;
 				if (couverture != null)
 				{
-					b = couverture.Length;
-					retour["ben/nb_periodes_code_couverture"] = b;
-					for (int i = 1; i <= b; i ++)
+					nbCouvertures = couverture.Length;
+					retour["ben/nb_periodes_code_couverture"] = nbCouvertures;
+					for (int i = 1; i <= nbCouvertures; i ++)
 					{
 						// The ALD and situation codes are copied for each period, even when null;
 						// the dates only when set.
@@ -284,12 +284,12 @@ namespace LibTLS.TeleServices.ADR
 				}
 				//--------------------------------
 				AccidentDeTravailDeclare_SE_INFO_ADR[] accident = ben.AccidentDeTravailDeclare;
-				int j = 0;
+				int nbAccidents = 0;
 				if (accident != null)
 				{
-					j = accident.Length;
-					retour["ben/nb_accident_travail_declare"] = j;
-					for (int i = 1; i <= j; i ++)
+					nbAccidents = accident.Length;
+					retour["ben/nb_accident_travail_declare"] = nbAccidents;
+					for (int i = 1; i <= nbAccidents; i ++)
 					{
 						// Each declared accident uses the same 1-based suffix across all its keys,
 						// so the keys of accident i stay together.
@@ -329,10 +329,10 @@ namespace LibTLS.TeleServices.ADR
 							if (periode.DatedeFindesdroitsGU != DateTime.MinValue) retour["ben/date_fin_droits_gu"] = Outils.DateToString(periode.DatedeFindesdroitsGU, "yyyyMMdd");
 						}
 
-						GarantiesComplementairesEnGU_SE_INFO_ADR garantiea = contratComplementaireGU.GarantiesComplementairesEnGU;
-						if (garantiea != null)
+						GarantiesComplementairesEnGU_SE_INFO_ADR garanties = contratComplementaireGU.GarantiesComplementairesEnGU;
+						if (garanties != null)
 						{
-							retour["ben/code_garanties_complementaires_gu"] = garantiea.CodeGarantiesComplementairesenGU;
+							retour["ben/code_garanties_complementaires_gu"] = garanties.CodeGarantiesComplementairesenGU;
 						}
 					}
 				}

@@ -63,7 +63,7 @@ namespace LibTLS.TeleServices.DMT
             // The normalised date is read as three slash-separated parts and printed in reverse;
             // for example 1980/05/23 becomes 23/05/1980.
             string[] tmp = dateNaissanceNormalise.Split('/');
-            valeursChamps["patient_date_naissance"] = string.Format("{0}/{1}/{2}", tmp[2], tmp[1], tmp[0]); ;
+            valeursChamps["patient_date_naissance"] = string.Format("{0}/{1}/{2}", tmp[2], tmp[1], tmp[0]);
 
             // The fund is shown as regime.caisse.centre, for example 01.751.0001.
             valeursChamps["patient_caisse"] = string.Format("{0}.{1}.{2}", codeRegime, codeCaisse, codeCentre);

@@ -81,10 +81,9 @@ namespace LibTLS.TeleServices.DMT
             REPMTRAIT rep = repMT.REPMTRAIT;
             Declaration decl = rep.DECLARATION;
             Organisme org = decl.ORGANISME;
+
             // The service time is converted to local time before formatting, so the form shows the
             // workstation's local clock.
-            DateTime dateTimeUtc = rep.Temps;
-
             retour["temps"] = Outils.DateToString(rep.Temps.ToLocalTime(), "yyyyMMddHHmmss");
             retour["numero"] = decl.Numero;
             retour["grand_regime"] = org.GrandRegime;
