@@ -284,7 +284,7 @@ namespace LibTLS.DLL
             {
                 // The value is stored as an object, so the string overload and the Entite overload
                 // reach the same SetProp.
-                handle.SetProp(cle, (object)val);
+                handle.SetProp(cle, val);
             }
             catch (ExceptionsTLS e)
             {
@@ -303,7 +303,7 @@ namespace LibTLS.DLL
         {
             try
             {
-                handle.SetProp(cle, (object)val);
+                handle.SetProp(cle, val);
             }
             catch (ExceptionsTLS e)
             {
