@@ -178,8 +178,7 @@ namespace LibTLS.Tools {
 				CPS_EX.CPS_IntroductionCarte(session, 0, ref stateService, out typeCarte, ref lengthPin, tmp);
 				CPS_EX.CPS_InformationsCarte(session, ref infosCarte, ref stateService, out typeCarte);
 
-				string s = new string(infosCarte.IdCarteLog);
-				return s;
+				return new string(infosCarte.IdCarteLog);
 			} finally {
 				// A session id of 0 means opening never succeeded, so there is nothing to close.
 				if (session != 0)
@@ -222,8 +221,7 @@ namespace LibTLS.Tools {
 				// string until the Trim in the caller.
 				string nom = new string(infosPorteur.NomPatronym);
 				string prenom = new string(infosPorteur.Prenom1);
-				string [] rtn = {nom, prenom};
-				return rtn;
+				return new string[] {nom, prenom};
 			} finally {
 				if (session != 0)
 					CPS_EX.CPS_FermetureSession(session, ref stateService);

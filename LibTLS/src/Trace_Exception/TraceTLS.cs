@@ -232,8 +232,7 @@ namespace LibTLS.Trace_Exception {
 					continue;
 				}
 
-				Type T = Obj.GetType();
-				if (T.IsArray) {
+				if (Obj.GetType().IsArray) {
 					foreach (object Obj1 in ((Array)Obj))
 						EcrireArgs(Sw, new object[] { Obj1 });
 				} else {

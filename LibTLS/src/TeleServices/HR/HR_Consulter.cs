@@ -179,11 +179,9 @@ namespace LibTLS.TeleServices.HR
             Entite retour = new Entite();
 
             // recuperer le code erreur
-            string code = (ex.SubCode != null ? ex.SubCode.Code : ex.Code).Name;
+            retour["code"] = (ex.SubCode != null ? ex.SubCode.Code : ex.Code).Name;
             // recuperer le libelle erreur
-            string message = ex.Message;
-            retour["code"] = code;
-            retour["message"] = message;
+            retour["message"] = ex.Message;
 
             return retour;
         }
