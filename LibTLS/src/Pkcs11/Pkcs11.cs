@@ -47,23 +47,10 @@ namespace LibTLS.Pkcs11 {
 			while (certificateCollectionEnumerator.MoveNext()) {
 				X509Certificate2 current = certificateCollectionEnumerator.Current;
 
-				string pays_emetteur = "";
-				string organisme_emetteur = "";
-
 				// Issuer is split on ',' and '+' then on '='; a component whose value itself
 				// contains '=' is ignored.
-				string[] descriptionCertif = current.Issuer.Split(new char[] { ',', '+' });
-				foreach (string certif in descriptionCertif) {
-					String[] temp = certif.Trim().Split(new char[] { '=' });
-					if (temp.Length == 2) {
-						if (temp[0].Equals("C")) {
-							pays_emetteur = temp[1];
-						}
-						if (temp[0].Equals("O")) {
-							organisme_emetteur = temp[1];
-						}
-					}
-				}
+				string pays_emetteur = Certificat.LireComposant(current.Issuer, "C");
+				string organisme_emetteur = Certificat.LireComposant(current.Issuer, "O");
 				// Le certificat doit venir de France et doit être une CPS ou le certificat de test
 				if (pays_emetteur.Equals("FR")
 				    && (organisme_emetteur.Equals("GIP-CPS") || organisme_emetteur.Equals("TEST") ||organisme_emetteur.Equals("ASIP-SANTE"))) {

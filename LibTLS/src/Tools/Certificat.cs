@@ -24,7 +24,10 @@ namespace LibTLS.Tools
             return LireComposant(cert.Subject, "OU");
         }
 
-        private static string LireComposant(string nom, string cle)
+        /// <summary>
+        /// Valeur du composant cle= d'un nom distinctif (le dernier s'il y en a plusieurs).
+        /// </summary>
+        internal static string LireComposant(string nom, string cle)
         {
             string valeur = "";
             foreach (string composant in nom.Split(new char[] { ',', '+' }))
